@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.IO;
+using System.Windows.Forms;
+
+namespace Aldevia.LabelPrint.Library
+{
+    /// <summary>
+    /// Reads the file lists each recorded update left in the settings store and filters them by
+    /// file name prefix.
+    /// </summary>
+    public class Updates
+    {
+        /// <summary>
+        /// Returns the border file list installed to the library
+        /// </summary>
+        /// <returns></returns>
+        public static string[] GetLibraryBorders()
+        {
+            return Updates.GetLibraryEntry("BORDER-");
+        }
+        /// <summary>
+        /// Returns the size file list installed to the library
+        /// </summary>
+        /// <returns></returns>
+        public static string[] GetLibrarySizes()
+        {
+            return Updates.GetLibraryEntry("SZ-");
+        }
+        /// <summary>
+        /// Returns the template file list installed to the library
+        /// </summary>
+        /// <returns></returns>
+        public static string[] GetLibraryTemplates()
+        {
+            return Updates.GetLibraryEntry("TMP-");
+        }
+        /// <summary>
+        /// Returns the Health and Safety file list
+        /// </summary>
+        /// <returns></returns>
+        public static string[] GetLibraryHealthAndSafety()
+        {
+            return Updates.GetLibraryEntry("HS-");
+        }
+        /// <summary>
+        /// Returns the substrate file list installed to the library
+        /// </summary>
+        /// <returns></returns>
+        public static string[] GetLibrarySubstrates()
+        {
+            return Updates.GetLibraryEntry("SUB-");
+        }
+        /// <summary>
+        /// Returns the section list installed in the library
+        /// </summary>
+        /// <returns></returns>
+        public static string[] GetLibraryImageSections()
+        {
+            string[] image1 = Updates.GetLibraryEntry("IMG-");
+            if (image1 == null)
+                return null;
+
+            List<string> sections1 = new List<string>();
+            // The section is the name of the folder holding each image, e.g.
+            // "C:\Lib\U1\Arrows\IMG-up.png" gives "Arrows"; Distinct keeps one entry per section
+            // when several images share a folder.
+            sections1.AddRange(image1.Select(x => Path.GetFileName(Path.GetDirectoryName(x))));
+            return sections1.Distinct().ToArray();
+        }
+        /// <summary>
+        /// Return the list of images within the provided section installed within the library
+        /// </summary>
+        /// <param name="Section"></param>
+        /// <returns></returns>
+        public static string[] GetLibrarySectionImages(string Section)
+        {
+            string[] image1 = Updates.GetLibraryEntry("IMG-");
+            if (image1 == null)
+                return null;
+
+            List<string> sections1 = new List<string>();
+            // The section name is compared with its exact case, and full paths are returned rather
+            // than bare file names.
+            sections1.AddRange(image1.Where(x => Section == Path.GetFileName(Path.GetDirectoryName(x))));
+            return sections1.Distinct().ToArray();
+        }
+        /// <summary>
+        /// Returns all items within a section of the update file span, for example SZ- returns the size files
+        /// </summary>
+        /// <param name="Prefix"></param>
+        /// <returns></returns>
+        private static string[] GetLibraryEntry(string Prefix)
+        {
+            List<string> package = new List<string>();
+
+            // Each subkey under "Updates" is one recorded update.
+            string[] result = Registry.GetKeys("", "Updates");
+            // Null means the "Updates" key could not be read; once it is read, a prefix with no
+            // matches gives an empty array, so callers must handle both.
+            if (result == null)
+                return null;
+
+            foreach (string subkey in result)
+            {
+                string ObjectDatabase = string.Format("Updates\\{0}", subkey);
+                string[] file = Registry.GetValues("", ObjectDatabase);
+                if (file != null)
+                {
+                    // Only values whose names begin with "File " hold installed paths; any other
+                    // values on the key are ignored.
+                    if (file.Count(x => x.StartsWith("File ")) > 0)
+                    { //are files within the registry entry?
+                        foreach (string t in file)
+                        {
+                            if (t.StartsWith("File "))
+                            {
+                                string name = Registry.GetStringValue("", string.Format("{0}\\{1}", ObjectDatabase, t));
+                                // An entry matches only when the prefix directly follows a
+                                // "\<subkey>\" path segment, so the file must sit in a folder
+                                // named after its own update key, e.g. "...\U1\SZ-A4.xml" under
+                                // key "U1" matches "SZ-".
+                                if (name.Contains(string.Format("\\{0}\\{1}", subkey, Prefix)))
+                                {
+                                    package.Add(name);
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+
+            return package.ToArray();
+        }
+    }
+}
