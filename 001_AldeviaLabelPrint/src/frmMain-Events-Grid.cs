@@ -5,7 +5,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Aldevia.LabelPrint.Data.Template;
+using static Aldevia.LabelPrint.Data.Template;
 using Aldevia.LabelPrint.Library;
 namespace Aldevia.LabelPrint {
     public partial class frmMain {

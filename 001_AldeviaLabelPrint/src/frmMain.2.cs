@@ -11,6 +11,8 @@ using ComponentFactory.Krypton.Toolkit;
 using Aldevia.LabelPrint.Data;
 using Aldevia.LabelPrint.Forms;
 using Aldevia.LabelPrint.Library;
+using Template = Aldevia.LabelPrint.Data.Template;
+using Updates = Aldevia.LabelPrint.Library.Updates;
 
 namespace Aldevia.LabelPrint
 {

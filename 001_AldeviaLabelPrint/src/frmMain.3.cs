@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using Aldevia.LabelPrint.Data;
 using Aldevia.LabelPrint.Library;
-using Aldevia.LabelPrint.Printer;
 using Panel = Aldevia.LabelPrint.Library.Panel;
 using Size = Aldevia.LabelPrint.Data.Size;
 

@@ -3,13 +3,10 @@ using System.Drawing.Imaging;
 using System.Drawing.Text;
 using System.Threading;
 using System.Windows.Forms;
-using com.aldevia.realunits;
-using Aldevia.MnM;
 using Aldevia.LabelPrint;
 using Aldevia.LabelPrint.Library;
 using ICSharpCode.SharpZipLib.Zip;
 using itext = iTextSharp.text;
-using System.Configuration;
 
 namespace Aldevia.LabelPrint
 {

@@ -16,11 +16,11 @@ using System.Windows.Forms;
 using Aldevia.LabelPrint.Data;
 using Aldevia.LabelPrint.Forms;
 using Aldevia.LabelPrint.Library;
+using Template = Aldevia.LabelPrint.Data.Template;
 
 using RealUnits;
 
 using iTextSharp.text;
-using mtiLabelPrintCommon;
 using ComponentFactory.Krypton.Toolkit;
 
 namespace Aldevia.LabelPrint

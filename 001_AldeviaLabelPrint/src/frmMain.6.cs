@@ -29,12 +29,10 @@ namespace Aldevia.LabelPrint
 	using System.Drawing.Drawing2D;
 	using System.Drawing.Printing;
 
-	using Aldevia.LabelPrint.Library.Xml;
 	using Template = Data.Template;
 
 	using Image = Library.Image;
 	using System.Configuration;
-	using Aldevia.LabelPrint.Core;
 	using System.Reflection.Emit;
 	#endregion
 
@@ -925,7 +923,6 @@ namespace Aldevia.LabelPrint
 
 		#region Background Colour (Sign)
 
-		Library.Office2007ColorPlate _backgroundChooser;
 
 		private void btnElementBackground_Click(object sender, EventArgs e)
 		{

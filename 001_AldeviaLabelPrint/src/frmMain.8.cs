@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using LabelPrintCommon;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;

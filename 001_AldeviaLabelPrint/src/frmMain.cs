@@ -9,11 +9,9 @@ using System.Threading;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using Aldevia.LabelPrint.Data;
-using Aldevia.LabelPrint.Data.Project;
-using Aldevia.LabelPrint.Data.Template;
+using static Aldevia.LabelPrint.Data.Template;
 using iTextSharp.text.pdf;
 using Aldevia.LabelPrint.Library;
-using Aldevia.LabelPrint.ApplicationModule;
 using System.IO.Ports;
 using Aldevia.LabelPrint.Forms;
 

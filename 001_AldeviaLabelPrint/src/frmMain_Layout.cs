@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Aldevia.LabelPrint.Library;
+using Updates = Aldevia.LabelPrint.Library.Updates;
 using Aldevia.LabelPrint.Forms;
 
 namespace Aldevia.LabelPrint

@@ -24,7 +24,7 @@ namespace Aldevia.LabelPrint.Forms
             btnClose.Text = Resources.stringClose;
             btnLoad.Text = Resources.stringLoad;
 
-            _files = new List<string>(Updates.GetLibraryHealthAndSafety());
+            _files = new List<string>(Library.Updates.GetLibraryHealthAndSafety());
             // Template_Load only skips a section that matches the one just before it, so this sort
             // keeps sections from being listed twice.
             _files.Sort();

@@ -8,7 +8,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
-using Aldevia.LabelPrint.Properties;
 using ICSharpCode.SharpZipLib.Zip;
 
 namespace Aldevia.LabelPrint.Forms

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Xml.Serialization;
+using Image = System.Drawing.Image;
 
 namespace Aldevia.LabelPrint.Data
 {

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using Image = System.Drawing.Image;
 
 namespace Aldevia.LabelPrint.Data
 {

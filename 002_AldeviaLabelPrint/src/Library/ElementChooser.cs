@@ -68,7 +68,7 @@ namespace Aldevia.LabelPrint.Library
 			base.SetStyle(System.Windows.Forms.ControlStyles.ResizeRedraw, true);
 			base.SetStyle(System.Windows.Forms.ControlStyles.SupportsTransparentBackColor, true);
 			this.InitializeComponent();
-			this.BackgroundImage = Aldevia.LabelPrint.Library.Resources.bitmapSelectElementButton;
+			this.BackgroundImage = Aldevia.LabelPrint.Resources.bitmapSelectElementButton;
 			this.Text = "";
 		}
 		private System.Windows.Forms.BorderStyle BorderStyle
@@ -127,7 +127,7 @@ namespace Aldevia.LabelPrint.Library
 				if (this._selected != value)
 				{
 					this._selected = value;
-					this.BackgroundImage = (this._selected ? Aldevia.LabelPrint.Library.Resources.bitmapActiveElement : Aldevia.LabelPrint.Library.Resources.bitmapSelectElementButton);
+					this.BackgroundImage = (this._selected ? Aldevia.LabelPrint.Resources.bitmapActiveElement : Aldevia.LabelPrint.Resources.bitmapSelectElementButton);
 				}
 			}
 		}

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Linq;
 using Aldevia.LabelPrint.Data;
-using Aldevia.LabelPrint.Data.Template;
+using static Aldevia.LabelPrint.Data.Template;
 
 namespace Aldevia.LabelPrint.Library
 {
@@ -185,7 +185,7 @@ namespace Aldevia.LabelPrint.Library
                 Point ActualPrintArea = new Point((int)(CurrentJob.Border.InternalArea.Left * ScaleX) + PrintArea.X,
                     (int)(CurrentJob.Border.InternalArea.Top * ScaleY) + PrintArea.Y);
 
-                Size ActualPrintSize = new Size((int)(CurrentJob.Border.InternalArea.Width * ScaleX) - (2 * PrintArea.X),
+                System.Drawing.Size ActualPrintSize = new System.Drawing.Size((int)(CurrentJob.Border.InternalArea.Width * ScaleX) - (2 * PrintArea.X),
                     (int)(CurrentJob.Border.InternalArea.Height * ScaleY) - (2 * PrintArea.Y));
 
                 Rectangle TemplateArea = new Rectangle();
@@ -557,7 +557,7 @@ namespace Aldevia.LabelPrint.Library
             {
                 // On failure the error is logged and whatever bitmap exists so far is returned,
                 // which may be null or only partly drawn.
-                Logging.Log.RecordToLog("GenerateMainImage", "Error generating image", ex);
+                Log.RecordToLog("GenerateMainImage", "Error generating image", ex);
             }
 
 

@@ -80,7 +80,7 @@ namespace Aldevia.LabelPrint.Library
         /// </summary>
         public class FileObject : FileObjectBase, IDisposable
         {
-            internal Image _previewImage;
+            internal System.Drawing.Image _previewImage;
 
             /// <summary>
             /// Dispose of all elements associated with the file object and remove any references to binary
@@ -725,7 +725,7 @@ namespace Aldevia.LabelPrint.Library
         /// <param name="Description">Any information provided by the customer in addition to the Job options</param>
         /// <param name="Preview">Preview bitmap of the printed label as the user saved it to disk</param>
         /// <returns>True if successful</returns>
-        public bool Save(string Section, string Name, String Description, Image Preview)
+        public bool Save(string Section, string Name, String Description, System.Drawing.Image Preview)
         {
             var file = new FileObject();
             file.Size = _selectedSize;

@@ -58,9 +58,9 @@ namespace Aldevia.LabelPrint.Library
 			base.SetStyle(System.Windows.Forms.ControlStyles.SupportsTransparentBackColor, true);
 			this.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.InitializeComponent();
-			this.btnCR.Values.Image = Aldevia.LabelPrint.Library.Resources.bitmapCR;
-			this.btnCC.Values.Image = Aldevia.LabelPrint.Library.Resources.bitmapCC;
-			this.btnCL.Values.Image = Aldevia.LabelPrint.Library.Resources.bitmapCL;
+			this.btnCR.Values.Image = Aldevia.LabelPrint.Resources.bitmapCR;
+			this.btnCC.Values.Image = Aldevia.LabelPrint.Resources.bitmapCC;
+			this.btnCL.Values.Image = Aldevia.LabelPrint.Resources.bitmapCL;
 		}
 		private void AlignmentChooser_Load(object sender, EventArgs e)
 		{

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 
-using Aldevia.LabelPrint.Library.Properties;
 
 namespace Aldevia.LabelPrint.Library
 {

@@ -120,8 +120,9 @@ namespace Aldevia.LabelPrint.Library
                                 // An entry matches only when the prefix directly follows a
                                 // "\<subkey>\" path segment, so the file must sit in a folder
                                 // named after its own update key, e.g. "...\U1\SZ-A4.xml" under
-                                // key "U1" matches "SZ-".
-                                if (name.Contains(string.Format("\\{0}\\{1}", subkey, Prefix)))
+                                // key "U1" matches "SZ-". Either separator and any case of the
+                                // key name match, as keys and paths are stored by the system.
+                                if (name.Replace('/', '\\').IndexOf(string.Format("\\{0}\\{1}", subkey, Prefix), StringComparison.OrdinalIgnoreCase) >= 0)
                                 {
                                     package.Add(name);
                                 }

@@ -1,0 +1,56 @@
+using System;
+using System.IO;
+using System.Linq;
+using Aldevia.LabelPrint.Library;
+using Xunit;
+
+namespace Aldevia.LabelPrint.Tests
+{
+    public class LibraryTests
+    {
+        [Fact]
+        public void ResourcesAnswerFromTheResourceLibrary()
+        {
+            Assert.False(string.IsNullOrEmpty(Resources.stringApplicationTitle));
+            Assert.Equal(32, Resources.bitmapLogo.Width);
+            Assert.NotNull(Resources.ClickEvent);
+        }
+
+        [Fact]
+        public void SettingsRoundTripThroughRegistryAndConfiguration()
+        {
+            Registry.SetDecimalValue("", "BleedArea", 1.5m);
+            Registry.SetStringValue("", @"Updates\TestPack\Version", "2.5");
+            try
+            {
+                Assert.Equal(1.5m, Configuration.BleedArea);
+                Assert.Equal(2.5m, Registry.GetDecimalValue("", @"Updates\TestPack\Version"));
+                Assert.Contains("testpack", Registry.GetKeys("", "Updates").Select(k => k.ToLowerInvariant()));
+                Assert.Contains("Version", Registry.GetValues("", @"Updates\TestPack"));
+            }
+            finally
+            {
+                Registry.DeleteKey("", @"Updates\TestPack");
+            }
+        }
+
+        [Fact]
+        public void LibraryListsComeFromInstalledPackSettings()
+        {
+            string pack = Path.Combine(Configuration.FileDatabaseLocation, "TestPack");
+            Registry.SetStringValue("", @"Updates\TestPack\File 0", Path.Combine(pack, "SZ-Square.xml"));
+            Registry.SetStringValue("", @"Updates\TestPack\File 1", Path.Combine(pack, "IMG-Up.xml"));
+            Registry.SetStringValue("", @"Updates\TestPack\Name", Path.Combine(pack, "SZ-NotAFile.xml"));
+            try
+            {
+                Assert.Equal(new[] { Path.Combine(pack, "SZ-Square.xml") }, Updates.GetLibrarySizes());
+                Assert.Equal(new[] { "TestPack" }, Updates.GetLibraryImageSections());
+                Assert.Empty(Updates.GetLibraryTemplates());
+            }
+            finally
+            {
+                Registry.DeleteKey("", @"Updates\TestPack");
+            }
+        }
+    }
+}
