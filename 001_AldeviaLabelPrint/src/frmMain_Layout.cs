@@ -137,13 +137,13 @@ namespace Aldevia.LabelPrint
                         if (sz.PaperSize == null)
                         {
                             //This code tries to correct for potentially invalid paper sizes by trying to find close values (ignores name)
-                            if (availableSizes.Count(s => ((int)Math.Round(height.Inches * 100.0d, 0)) == s.Height && ((int)Math.Round(width.Inches * 100.0, 0) == s.Width)) > 0)
+                            if (availableSizes.Count(s => Math.Abs((int)Math.Round(height.Inches * 100.0d, 0) - s.Height) <= 1 && Math.Abs((int)Math.Round(width.Inches * 100.0, 0) - s.Width) <= 1) > 0)
                             {
                                 for (int i = 0; i < availableSizes.Count && sz.PaperSize == null; i++)
                                 {
-                                    if ((int)Math.Round(height.Inches * 100.0d, 0) == availableSizes[i].Height)
+                                    if (Math.Abs((int)Math.Round(height.Inches * 100.0d, 0) - availableSizes[i].Height) <= 1)
                                     {
-                                        if ((int)Math.Round(width.Inches * 100.0, 0) == availableSizes[i].Width)
+                                        if (Math.Abs((int)Math.Round(width.Inches * 100.0, 0) - availableSizes[i].Width) <= 1)
                                         {
                                             sz.PaperSize = printDoc.PrinterSettings.PaperSizes[i];
                                         }

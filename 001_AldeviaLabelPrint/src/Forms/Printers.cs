@@ -612,7 +612,7 @@ namespace Aldevia.LabelPrint.Forms
                 {
                     float scale = _footerBack.Width / PageSize.A4.Width;
                     footerImageHeight = _footerBack.Height / scale;
-                    tbpe.FooterImage = iTextSharp.text.Image.GetInstance(_footerBack, ImageFormat.Png);
+                    tbpe.FooterImage = iTextSharp.text.Image.GetInstance(PngBytes(_footerBack));
                     tbpe.FooterImage.ScaleToFit(PageSize.A4.Width, footerImageHeight);
                     tbpe.FooterImage.SetAbsolutePosition(0, 0);
                     tbpe.FooterImage.Alignment = Element.ALIGN_BOTTOM;
@@ -628,7 +628,7 @@ namespace Aldevia.LabelPrint.Forms
                 document.AddSubject("Image Database Index");
                 document.AddTitle("Image Database Index");
                 document.SetMarginMirroring(true);
-                writer.SetPdfVersion(PdfWriter.PDF_VERSION_1_7);
+                writer.SetPdfVersion(PdfWriter.PdfVersion17);
                 writer.SetFullCompression();
                 writer.CompressionLevel = PdfStream.BEST_COMPRESSION;
                 byte[] ownerKey = new byte[16];
@@ -650,7 +650,7 @@ namespace Aldevia.LabelPrint.Forms
                     Bitmap coverImage = Resources.bitmapCover;
                     if (coverImage.Width / coverImage.HorizontalResolution > 2)
                     {
-                        iTextSharp.text.Image cover = iTextSharp.text.Image.GetInstance(coverImage, ImageFormat.Png);
+                        iTextSharp.text.Image cover = iTextSharp.text.Image.GetInstance(PngBytes(coverImage));
                         cover.ScaleAbsoluteWidth(PageSize.A4.Width);
                         cover.ScaleAbsoluteHeight(PageSize.A4.Height);
                         cover.SetAbsolutePosition(0, 0);
@@ -728,6 +728,18 @@ namespace Aldevia.LabelPrint.Forms
             }
         }
 
+        /// <summary>
+        /// The PDF library takes pictures as encoded bytes, so each bitmap goes in as PNG.
+        /// </summary>
+        private static byte[] PngBytes(System.Drawing.Image Picture)
+        {
+            using (MemoryStream ms = new MemoryStream())
+            {
+                Picture.Save(ms, ImageFormat.Png);
+                return ms.ToArray();
+            }
+        }
+
         private PdfPTable DrawSectionContent(Document _document)
         {
             // Every section starts on a new page, including the first, after the cover.
@@ -754,7 +766,7 @@ namespace Aldevia.LabelPrint.Forms
                     // The cast binds before the multiply: (int)70.9 * 4 = 280 px. The bitmap is
                     // then scaled to fit about 70.9 pt, roughly 4 pixels per point.
                     System.Drawing.Image im = Library.Image.ImageResize(p.Bitmap, (int)maxImageSize*4, (int)maxImageSize*4, false);
-                    iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance(im, ImageFormat.Png);
+                    iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance(PngBytes(im));
                     img.ScaleToFit(maxImageSize, maxImageSize);
                     PdfPCell pc = CreateCell();
                     Paragraph p2 = new Paragraph(string.Format("{0}", p.Name), _fontSmallWhite);
