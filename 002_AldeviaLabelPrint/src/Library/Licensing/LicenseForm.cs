@@ -34,6 +34,7 @@ namespace Aldevia.LabelPrint.Library.Licensing
             Controls.AddRange(new Control[] { lblInfo, txtMachineKey, txtCode, btnOK, btnCancel });
             AcceptButton = btnOK;
             CancelButton = btnCancel;
+            ActiveControl = txtCode;
             ClientSize = new Size(420, 190);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = false;
