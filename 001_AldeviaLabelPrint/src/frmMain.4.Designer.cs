@@ -397,7 +397,6 @@ namespace Aldevia.LabelPrint
             // 
             // pnlSteps
             // 
-            this.pnlSteps.BackColor = System.Drawing.Color.Transparent;
             this.pnlSteps.Controls.Add(this.imgStep8);
             this.pnlSteps.Controls.Add(this.imgStep7);
             this.pnlSteps.Controls.Add(this.imgStep6);

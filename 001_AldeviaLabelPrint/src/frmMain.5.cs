@@ -61,7 +61,6 @@ namespace Aldevia.LabelPrint
 					printDoc.PrinterSettings.Duplex = Duplex.Simplex;
 				lstFonts.ItemHeight = 30;
 
-				WindowState = FormWindowState.Maximized;
 				pnlWelcome.Visible = pnlStepSizeRight.Visible = pnlStepOrientationRight.Visible = pnlStepBorderRight.Visible = pnlStepTemplateRight.Visible = pnlStepImageRight.Visible = pnlStepElementRight.Visible = pnlStepPrintRight.Visible = tblStepSizeLeft.Visible = tblStepBorderLeft.Visible = tblStepTemplateLeft.Visible = tblStepImageLeft.Visible = tblStepElementLeft.Visible = tblStepPrintLeft.Visible = pnlMiddleContainer.Visible = pnlSteps.Visible = false;
 				pnlSteps.SendToBack();
 				Visible = false;
@@ -121,6 +120,8 @@ namespace Aldevia.LabelPrint
 				SetupStep(Library.Steps.Welcome);
 				pnlWelcome.Visible = false;
 				Visible = true;
+				// Maximised once shown: Mono does not show again a window hidden while maximised.
+				WindowState = FormWindowState.Maximized;
 				Refresh();
 				SetupStep(Library.Steps.Welcome);
 				GC.Collect();

@@ -522,7 +522,8 @@ namespace Aldevia.LabelPrint
             // 
             this.pnlWelcome.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.pnlWelcome.BackColor = System.Drawing.Color.Transparent;
-            this.pnlWelcome.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            // Stretched, not centred: Mono leaves the children of a centred background unpainted.
+            this.pnlWelcome.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.pnlWelcome.Controls.Add(this.btnNewHealthSafety);
             this.pnlWelcome.Controls.Add(this.btnSettings);
             this.pnlWelcome.Controls.Add(this.btnLoadSign);

@@ -23,6 +23,7 @@ namespace Aldevia.LabelPrint.Forms
             btnClose.Values.Text = Resources.stringClose;
             Controls.AddRange(new Control[] { lblInfo, txtSizes, btnClose });
             AcceptButton = btnClose;
+            ActiveControl = btnClose;
             ClientSize = new Size(480, 305);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = MinimizeBox = false;
