@@ -314,7 +314,7 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public KryptonGroupBox()
         {
-            Panel = new KryptonPanel { Dock = DockStyle.Fill, BackColor = Color.Transparent };
+            Panel = new KryptonPanel { BackColor = Color.Transparent };
             Controls.Add(Panel);
             Values = new ContentValues(this);
             StateCommon = new PaletteState(this);
@@ -326,6 +326,13 @@ namespace ComponentFactory.Krypton.Toolkit
         public double CaptionOverlap { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
+
+        /// <summary>The panel fills the box below its caption, also while layout is suspended.</summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            Panel.Bounds = DisplayRectangle;
+        }
     }
 
     public class KryptonTrackBar : TrackBar

@@ -283,7 +283,9 @@ namespace Aldevia.LabelPrint {
                         DriveName = "";
                     }
 
-                    DriveNode.Text = string.Format("{0}", X.RootDirectory, DriveName);
+                    // The root is named without its closing separator, which the tree adds when
+                    // it joins the folder names into a path; folders are read with it appended.
+                    DriveNode.Text = string.Format("{0}", X.RootDirectory.FullName.TrimEnd(Path.DirectorySeparatorChar), DriveName);
                     TreeNode DummyNode = new TreeNode();
                     DummyNode.Text = Aldevia.LabelPrint.Resources.stringLoadingImages;
                     // The placeholder child makes the expand arrow appear. LoadNode replaces it
@@ -307,7 +309,7 @@ namespace Aldevia.LabelPrint {
                 this.Cursor = Cursors.WaitCursor;
 
                 // Load all the image files into the iamge library.
-                string[] Files = Directory.GetFiles(e.Node.FullPath);
+                string[] Files = Directory.GetFiles(e.Node.FullPath + Path.DirectorySeparatorChar);
                 List<ComponentFactory.Krypton.Toolkit.KryptonCheckButton> ImageButtons = new List<ComponentFactory.Krypton.Toolkit.KryptonCheckButton>();
 
                 // Earlier thumbnail buttons are torn down one at a time. The Picture in each Tag
@@ -417,7 +419,7 @@ namespace Aldevia.LabelPrint {
 
                 // Grab any possible subdirectories here.
                 try {
-                    string[] DirectoryList = Directory.GetDirectories(Node.FullPath);
+                    string[] DirectoryList = Directory.GetDirectories(Node.FullPath + Path.DirectorySeparatorChar);
                     foreach(string D in DirectoryList) {
                         TreeNode DirectoryNode = new TreeNode();
                         // Each subfolder gets its own placeholder so it can be expanded lazily in

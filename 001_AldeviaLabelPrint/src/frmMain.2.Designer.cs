@@ -12,7 +12,8 @@ namespace Aldevia.LabelPrint
             this.imgStep1.Location = new System.Drawing.Point(317, 8);
             this.imgStep1.Name = "imgStep1";
             this.imgStep1.Size = new System.Drawing.Size(117, 117);
-            this.imgStep1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            // Centred, not auto-sized: Mono does not paint an auto-sized picture box.
+            this.imgStep1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.imgStep1.TabIndex = 30;
             this.imgStep1.TabStop = false;
             // 

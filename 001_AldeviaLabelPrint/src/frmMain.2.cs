@@ -718,7 +718,7 @@ namespace Aldevia.LabelPrint
 
                 // Library images are appended after local ones without removing duplicates, so the
                 // same path may produce two buttons.
-                data.AddRange(Updates.GetLibrarySectionImages(selectedSection));
+                data.AddRange(Updates.GetLibrarySectionImages(selectedSection) ?? new string[0]);
 
                 // Clear the image buttons and create new ones
                 ClearImageButtons();

@@ -233,7 +233,6 @@ namespace Aldevia.LabelPrint
             // 
             // tblStepSubstrateLeft
             // 
-            this.tblStepSubstrateLeft.AutoSize = true;
             this.tblStepSubstrateLeft.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.tblStepSubstrateLeft.Name = "tblStepSubstrateLeft";
             this.tblStepSubstrateLeft.TabIndex = 0;
@@ -241,7 +240,6 @@ namespace Aldevia.LabelPrint
             // 
             // tblStepBorderLeft
             // 
-            this.tblStepBorderLeft.AutoSize = true;
             this.tblStepBorderLeft.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.tblStepBorderLeft.Name = "tblStepBorderLeft";
             this.tblStepBorderLeft.TabIndex = 3;
@@ -249,7 +247,6 @@ namespace Aldevia.LabelPrint
             // 
             // tblStepElementLeft
             // 
-            this.tblStepElementLeft.AutoSize = true;
             this.tblStepElementLeft.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.tblStepElementLeft.Name = "tblStepElementLeft";
             this.tblStepElementLeft.TabIndex = 6;
@@ -257,7 +254,6 @@ namespace Aldevia.LabelPrint
             // 
             // tblStepTemplateLeft
             // 
-            this.tblStepTemplateLeft.AutoSize = true;
             this.tblStepTemplateLeft.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.tblStepTemplateLeft.Name = "tblStepTemplateLeft";
             this.tblStepTemplateLeft.TabIndex = 4;
@@ -265,7 +261,6 @@ namespace Aldevia.LabelPrint
             // 
             // tblStepImageLeft
             // 
-            this.tblStepImageLeft.AutoSize = true;
             this.tblStepImageLeft.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.tblStepImageLeft.Name = "tblStepImageLeft";
             this.tblStepImageLeft.TabIndex = 5;
@@ -273,7 +268,6 @@ namespace Aldevia.LabelPrint
             // 
             // tblStepSizeLeft
             // 
-            this.tblStepSizeLeft.AutoSize = true;
             this.tblStepSizeLeft.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.tblStepSizeLeft.Name = "tblStepSizeLeft";
             this.tblStepSizeLeft.TabIndex = 2;
@@ -418,37 +412,44 @@ namespace Aldevia.LabelPrint
             this.imgStep8.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.imgStep8.Location = new System.Drawing.Point(1129, 8);
             this.imgStep8.Name = "imgStep8";
-            this.imgStep8.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.imgStep8.Size = new System.Drawing.Size(117, 117);
+            this.imgStep8.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.imgStep8.TabIndex = 37;
             this.imgStep7.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.imgStep7.Location = new System.Drawing.Point(1013, 8);
             this.imgStep7.Name = "imgStep7";
-            this.imgStep7.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.imgStep7.Size = new System.Drawing.Size(117, 117);
+            this.imgStep7.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.imgStep7.TabIndex = 36;
             this.imgStep6.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.imgStep6.Location = new System.Drawing.Point(897, 8);
             this.imgStep6.Name = "imgStep6";
-            this.imgStep6.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.imgStep6.Size = new System.Drawing.Size(117, 117);
+            this.imgStep6.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.imgStep6.TabIndex = 35;
             this.imgStep5.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.imgStep5.Location = new System.Drawing.Point(781, 8);
             this.imgStep5.Name = "imgStep5";
-            this.imgStep5.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.imgStep5.Size = new System.Drawing.Size(117, 117);
+            this.imgStep5.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.imgStep5.TabIndex = 34;
             this.imgStep4.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.imgStep4.Location = new System.Drawing.Point(665, 8);
             this.imgStep4.Name = "imgStep4";
-            this.imgStep4.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.imgStep4.Size = new System.Drawing.Size(117, 117);
+            this.imgStep4.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.imgStep4.TabIndex = 33;
             this.imgStep3.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.imgStep3.Location = new System.Drawing.Point(549, 8);
             this.imgStep3.Name = "imgStep3";
-            this.imgStep3.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.imgStep3.Size = new System.Drawing.Size(117, 117);
+            this.imgStep3.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.imgStep3.TabIndex = 32;
             this.imgStep2.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.imgStep2.Location = new System.Drawing.Point(433, 8);
             this.imgStep2.Name = "imgStep2";
-            this.imgStep2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.imgStep2.Size = new System.Drawing.Size(117, 117);
+            this.imgStep2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.imgStep2.TabIndex = 31;
         }
     }

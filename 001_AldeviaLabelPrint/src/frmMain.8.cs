@@ -298,7 +298,8 @@ namespace Aldevia.LabelPrint
             this.imgPreviousStepSmall.Location = new System.Drawing.Point(451, 2);
             this.imgPreviousStepSmall.Name = "imgPreviousStepSmall";
             this.imgPreviousStepSmall.Size = new System.Drawing.Size(100, 41);
-            this.imgPreviousStepSmall.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            // Centred, not auto-sized: Mono does not paint an auto-sized picture box.
+            this.imgPreviousStepSmall.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.imgPreviousStepSmall.TabIndex = 20;
             this.imgPreviousStepSmall.TabStop = false;
             this.imgPreviousStepSmall.Click += new System.EventHandler(this.btnPrevious_Click);
@@ -308,7 +309,8 @@ namespace Aldevia.LabelPrint
             this.imgNextStepSmall.Location = new System.Drawing.Point(1024, 0);
             this.imgNextStepSmall.Name = "imgNextStepSmall";
             this.imgNextStepSmall.Size = new System.Drawing.Size(100, 41);
-            this.imgNextStepSmall.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            // Centred, not auto-sized: Mono does not paint an auto-sized picture box.
+            this.imgNextStepSmall.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.imgNextStepSmall.TabIndex = 19;
             this.imgNextStepSmall.TabStop = false;
             this.imgNextStepSmall.Click += new System.EventHandler(this.btnNext_Click);
@@ -961,6 +963,8 @@ namespace Aldevia.LabelPrint
             this.treeFilesystem.ItemHeight = 30;
             this.treeFilesystem.Location = new System.Drawing.Point(3, 43);
             this.treeFilesystem.Name = "treeFilesystem";
+            // Node paths are folder paths, so they join with the system's own separator.
+            this.treeFilesystem.PathSeparator = System.IO.Path.DirectorySeparatorChar.ToString();
             treeNode1.Name = "Node1";
             treeNode1.Text = "Node1";
             treeNode2.Name = "Node2";

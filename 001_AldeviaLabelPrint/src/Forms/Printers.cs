@@ -752,7 +752,7 @@ namespace Aldevia.LabelPrint.Forms
             string impath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Images\\Images", section);
             List<string> files = new List<string>();
             if (Directory.Exists(impath)) files.AddRange(Directory.GetFiles(impath, "*.xml"));
-            files.AddRange(Library.Updates.GetLibrarySectionImages(section));
+            files.AddRange(Library.Updates.GetLibrarySectionImages(section) ?? new string[0]);
             // Sorted by full path, so install-folder entries and library entries are ordered by
             // folder before name.
             files.Sort();
