@@ -165,6 +165,9 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public KryptonCheckButton()
         {
+            // Pressing a check button leaves the focus where it is, so a drop-down it opens
+            // keeps the focus it is given.
+            SetStyle(ControlStyles.Selectable, false);
             Appearance = Appearance.Button;
             TextAlign = ContentAlignment.MiddleCenter;
             Values = new ContentValues(this);

@@ -93,9 +93,9 @@ namespace Aldevia.LabelPrint.Library
             TextRenderer.DrawText(e.Graphics, Resources.stringMoreColours, Font, MoreColoursBounds, Color.Black);
         }
 
-        protected override void OnMouseClick(MouseEventArgs e)
+        protected override void OnMouseUp(MouseEventArgs e)
         {
-            base.OnMouseClick(e);
+            base.OnMouseUp(e);
             if (MoreColoursBounds.Contains(e.Location))
             {
                 Color colour = _selectedColor;
@@ -116,6 +116,16 @@ namespace Aldevia.LabelPrint.Library
                     return;
                 }
             }
+        }
+
+        /// <summary>
+        /// A plate that is being disposed does not report losing the focus; its host closes it on
+        /// that event.
+        /// </summary>
+        protected override void OnLostFocus(EventArgs e)
+        {
+            if (!Disposing)
+                base.OnLostFocus(e);
         }
 
         private void ChooseColour(Color Colour)
