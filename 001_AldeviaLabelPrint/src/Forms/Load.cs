@@ -104,15 +104,15 @@ namespace Aldevia.LabelPrint.Forms
                 fileItems.Sort();
                 foreach (string filename in fileItems)
                 {
-                    // Files that LoadFile returns null for are left out; these items carry the
-                    // loaded FileObject as Tag.
+                    // Files that LoadFile returns null for are left out; these items show the
+                    // stored design name and carry the path, which a selection reads.
                     var file = Job.LoadFile(filename);
                     if (file != null)
                     {
                         var item = new KryptonListItem(file.Name);
-                        file.Filename = filename;
-                        item.Tag = file;
+                        item.Tag = filename;
                         _items.Add(item);
+                        file.Dispose();
                     }
                 }
             }

@@ -58,7 +58,7 @@ namespace Aldevia.LabelPrint.Forms
             lstItems.Items.Clear();
             if (lstSections.SelectedIndex < 0) return;
             //Items
-            var items = _files.Where(f => f.Contains("\\" + lstSections.Text + "\\")).Select(f => Path.GetFileNameWithoutExtension(f)).ToList();
+            var items = _files.Where(f => f.Contains(Path.DirectorySeparatorChar + lstSections.Text + Path.DirectorySeparatorChar)).Select(f => Path.GetFileNameWithoutExtension(f)).ToList();
             items.Sort();
             lstItems.Items.AddRange(items.ToArray());
         }
@@ -74,7 +74,7 @@ namespace Aldevia.LabelPrint.Forms
             if (lstItems.SelectedIndex < 0) return;
             // The item names come from the same filter, so First finds a match; if two files share
             // a name, the first one wins.
-            var path = _files.First(x => x.Contains("\\" + lstSections.Text + "\\") && Path.GetFileNameWithoutExtension(x) == (string)lstItems.SelectedItem);
+            var path = _files.First(x => x.Contains(Path.DirectorySeparatorChar + lstSections.Text + Path.DirectorySeparatorChar) && Path.GetFileNameWithoutExtension(x) == (string)lstItems.SelectedItem);
             SelectedFile = Job.LoadFile(path);
 
             //Update info

@@ -184,6 +184,9 @@ namespace Aldevia.LabelPrint.Data
 			rep.LabelName = LabelName;
 			rep.LabelsAcross = LabelsAcross;
 			rep.LabelsDown = LabelsDown;
+			rep.MediaType = MediaType;
+			rep.Substrates = Substrates;
+			rep.CornerRadius = CornerRadius;
 			rep.ManualFeed = ManualFeed;
 			rep.PageHeight = PageHeight;
 			rep.PageName = PageName;
