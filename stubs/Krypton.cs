@@ -207,7 +207,7 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonLabel : Label
     {
-        public KryptonLabel() { AutoSize = true; Values = new ContentValues(this); StateCommon = new PaletteState(this); StateNormal = new PaletteState(this); }
+        public KryptonLabel() { AutoSize = true; BackColor = Color.Transparent; Values = new ContentValues(this); StateCommon = new PaletteState(this); StateNormal = new PaletteState(this); }
         public ContentValues Values { get; private set; }
         public PaletteState StateCommon { get; private set; }
         public PaletteState StateNormal { get; private set; }
@@ -215,7 +215,7 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonWrapLabel : Label
     {
-        public KryptonWrapLabel() { AutoSize = true; StateCommon = new PaletteText(this); StateNormal = new PaletteState(this); }
+        public KryptonWrapLabel() { AutoSize = true; BackColor = Color.Transparent; StateCommon = new PaletteText(this); StateNormal = new PaletteState(this); }
         public PaletteText StateCommon { get; private set; }
         public PaletteState StateNormal { get; private set; }
     }

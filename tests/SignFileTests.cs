@@ -91,6 +91,33 @@ namespace Aldevia.LabelPrint.Tests
         }
 
         [Fact]
+        public void DeleteRemovesOnlyTheSignSelectedInTheShownSection()
+        {
+            using (var main = new MainWindow())
+            {
+                var job = WizardTests.NewSign(main);
+                job.Save("Exits", "Exit", "Exit sign", null);
+                job.Save("Hazards", "Clear", "Keep clear", null);
+                using (new Ui(f =>
+                {
+                    var sections = Ui.Get<KryptonComboBox>(f, "lstSections");
+                    var files = Ui.Get<KryptonListBox>(f, "lstFiles");
+                    sections.SelectedIndex = sections.Items.IndexOf("Exits");
+                    files.SelectedIndex = 0;
+                    sections.SelectedIndex = sections.Items.IndexOf("Hazards");
+                    Ui.Get<Button>(f, "btnDelete").PerformClick();
+                    files.SelectedIndex = 0;
+                    Ui.Get<Button>(f, "btnDelete").PerformClick();
+                    f.DialogResult = DialogResult.Cancel;
+                }, Ui.Press(DialogResult.Yes)))
+                    main.Call("btnLoadSign_Click");
+
+                Assert.True(File.Exists(Path.Combine(Configuration.SaveLocation, "Exits", "Exit.sdfe")));
+                Assert.False(File.Exists(Path.Combine(Configuration.SaveLocation, "Hazards", "Clear.sdfe")));
+            }
+        }
+
+        [Fact]
         public void LoadingASignWithoutItsPaperIsRefused()
         {
             using (var main = new MainWindow())

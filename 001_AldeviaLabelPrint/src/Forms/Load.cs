@@ -316,6 +316,8 @@ namespace Aldevia.LabelPrint.Forms
                     path = Path.Combine(path, lstSections.Text);
 
                 _items = new List<KryptonListItem>();
+                // Dropping the selection first resets the preview and the Delete and Load buttons.
+                lstFiles.SelectedIndex = -1;
                 lstFiles.Items.Clear();
 
                 if (Directory.Exists(path))

@@ -48,12 +48,13 @@ namespace Aldevia.LabelPrint.Forms
       this.txtName.UseMnemonic = false;
       // 
       // lblName
+      // The labels are 20 high, not 18: Mono leaves out a line of text taller than its label.
       // 
       this.lblName.BackColor = Color.Transparent;
       this.lblName.Font = new Font("Arial Rounded MT Bold", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
       this.lblName.Location = new Point(13, 167);
       this.lblName.Name = "lblName";
-      this.lblName.Size = new Size(125, 18);
+      this.lblName.Size = new Size(125, 20);
       this.lblName.TabIndex = 2;
       this.lblName.Text = "Name";
       this.lblName.TextAlign = ContentAlignment.MiddleRight;
@@ -81,7 +82,7 @@ namespace Aldevia.LabelPrint.Forms
       this.lblDescription.Font = new Font("Arial Rounded MT Bold", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
       this.lblDescription.Location = new Point(13, 197);
       this.lblDescription.Name = "lblDescription";
-      this.lblDescription.Size = new Size(125, 18);
+      this.lblDescription.Size = new Size(125, 20);
       this.lblDescription.TabIndex = 4;
       this.lblDescription.Text = "Description";
       this.lblDescription.TextAlign = ContentAlignment.MiddleRight;
@@ -119,7 +120,7 @@ namespace Aldevia.LabelPrint.Forms
       this.lblSection.Font = new Font("Arial Rounded MT Bold", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
       this.lblSection.Location = new Point(13, 130);
       this.lblSection.Name = "lblSection";
-      this.lblSection.Size = new Size(125, 18);
+      this.lblSection.Size = new Size(125, 20);
       this.lblSection.TabIndex = 0;
       this.lblSection.Text = "Section";
       this.lblSection.TextAlign = ContentAlignment.MiddleRight;
