@@ -92,8 +92,11 @@ namespace Aldevia.LabelPrint.Forms
                 string inst = Registry.GetStringValue("", string.Format("Updates\\{0}\\Installed", s));
                 if (d != null)
                 {
-                    KryptonListItem li = new KryptonListItem(string.Format("{0}: V{1:0.00}", s, d.Value), string.Format("Installed: {0}", inst));
-                    li.Tag = s;
+                    // Mono's registry gives key names in lower case; the pack's folder keeps the case
+                    // it was installed with, and removing the pack needs that name.
+                    string pack = Directory.Exists(Configuration.FileDatabaseLocation) ? Directory.GetDirectories(Configuration.FileDatabaseLocation).Select(Path.GetFileName).FirstOrDefault(x => string.Equals(x, s, StringComparison.OrdinalIgnoreCase)) ?? s : s;
+                    KryptonListItem li = new KryptonListItem(string.Format("{0}: V{1:0.00}", pack, d.Value), string.Format("Installed: {0}", inst));
+                    li.Tag = pack;
                     lstInstalledOptions.Items.Add(li);
                 }
             }

@@ -31,7 +31,7 @@ namespace Aldevia.LabelPrint.Data
 							writer.Write(Data);
 						}
 					}
-					fileContents = ms.GetBuffer();
+					fileContents = ms.ToArray();
 				}
 			}
 			return fileContents;
