@@ -40,6 +40,21 @@ namespace Aldevia.LabelPrint.Tests
 
         public static Action<Form> Press(DialogResult Result) { return f => f.DialogResult = Result; }
 
+        /// <summary>Types a name into Mono's file dialog and presses its Open or Save button.</summary>
+        public static Action<Form> FileName(string Path)
+        {
+            return f =>
+            {
+                All(f).OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = Path;
+                All(f).OfType<Button>().First(b => b == f.AcceptButton).PerformClick();
+            };
+        }
+
+        private static IEnumerable<Control> All(Control Parent)
+        {
+            return new[] { Parent }.Concat(Parent.Controls.Cast<Control>().SelectMany(All));
+        }
+
         public void Dispose() { _timer.Dispose(); }
 
         public static T Get<T>(object Owner, string Name)

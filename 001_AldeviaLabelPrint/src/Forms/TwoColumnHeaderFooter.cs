@@ -15,12 +15,14 @@ namespace Aldevia.LabelPrint.Forms
         public string Title { get; set; }
         public Font HeaderFont { get; set; }
         public bool includeCover { get; set; }
-        public string Section { get; set; }
-
         /// <summary>
         /// Section is set before the section's first page is started, so the page keeps the
-        /// section it was started for.
+        /// section it was started for. The first page starts when the document opens, before any
+        /// section is set, so it takes the first one set.
         /// </summary>
+        public string Section { get { return _section; } set { _section = value; if (_pageSection == null) _pageSection = value; } }
+
+        private string _section;
         private string _pageSection;
 
         public override void OnStartPage(PdfWriter writer, Document document)
