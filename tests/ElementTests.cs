@@ -46,6 +46,14 @@ namespace Aldevia.LabelPrint.Tests
                     for (int y = 0; y < preview.Height / 3; y++)
                         if (preview.GetPixel(x, y).ToArgb() == Color.Red.ToArgb()) red++;
                 Assert.True(red > 20, "the text is drawn in red");
+
+                // Each preview releases the one before it.
+                main.Call("tmrPreview_Tick");
+                Assert.Throws<System.ArgumentException>(() => preview.Width);
+
+                // Pasted text that is not a whole number gives the smallest size.
+                main.Get<KryptonTextBox>("txtFontSize").Text = "20pt";
+                Assert.Equal(1, text.CurrentFont.Size);
             }
         }
 

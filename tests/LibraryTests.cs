@@ -35,6 +35,31 @@ namespace Aldevia.LabelPrint.Tests
         }
 
         [Fact]
+        public void MediaFilesLoadAsSavedAndFailedSavesAreReported()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "media-" + Guid.NewGuid())).FullName;
+            using (var bitmap = new System.Drawing.Bitmap(40, 40)) bitmap.Save(Path.Combine(folder, "red.png"));
+            File.WriteAllText(Path.Combine(folder, "red.xml"), "<?xml version=\"1.0\"?><Substrate><Section>Vinyl</Section><Name>Red</Name><File>red.png</File></Substrate>");
+            try
+            {
+                // A substrate without a button picture shows its own picture.
+                Assert.NotNull(Data.Substrate.LoadFromFile(Path.Combine(folder, "red.xml")).SmallButton);
+                // An encrypted media file gives back exactly the bytes saved.
+                byte[] xml = System.Text.Encoding.UTF8.GetBytes("<Size />");
+                Data.Misc.SaveEncryptedFile(xml, Path.Combine(folder, "SZ-Red.xmle"));
+                Assert.Equal(xml, Data.Misc.LoadEncryptedFile(Path.Combine(folder, "SZ-Red.xmle"), out var keys));
+                Assert.ThrowsAny<Exception>(() => new Data.Border().SaveToFile(folder));
+                Assert.ThrowsAny<Exception>(() => new Data.Picture().SaveToFile(folder));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+                string cache = Path.Combine(Configuration.FileDatabaseCache, "pre-installed", Path.GetFileName(folder));
+                if (Directory.Exists(cache)) Directory.Delete(cache, true);
+            }
+        }
+
+        [Fact]
         public void LibraryListsComeFromInstalledPackSettings()
         {
             string pack = Path.Combine(Configuration.FileDatabaseLocation, "TestPack");

@@ -27,6 +27,7 @@ namespace Aldevia.LabelPrint.Tests
                 foreach (string entry in Entries)
                 {
                     zip.PutNextEntry(new ZipEntry(entry));
+                    if (entry.EndsWith("/")) continue;
                     byte[] data = Encoding.UTF8.GetBytes("<Size />");
                     if (entry.EndsWith(".png"))
                         using (var bitmap = new Bitmap(40, 40))
@@ -58,7 +59,8 @@ namespace Aldevia.LabelPrint.Tests
         {
             string source = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "packs-" + Guid.NewGuid())).FullName;
             string pack = Path.Combine(Configuration.FileDatabaseLocation, "TestSigns");
-            Zip(source, "TestSigns.zip", "SZ-Wide.xml", "TMP-Wide.xml", "IMG-Fire.xml", "fire.png");
+            // A folder entry, and pictograms in a section folder of their own, as packs may hold them.
+            Zip(source, "TestSigns.zip", "SZ-Wide.xml", "TMP-Wide.xml", "IMG-Fire.xml", "fire.png", "Exits/", "Exits/IMG-Exit.xml", "Exits/exit.png");
             try
             {
                 // The missing second pack fails and is listed, which also stops the restart.
@@ -70,6 +72,8 @@ namespace Aldevia.LabelPrint.Tests
                 Assert.Contains(Path.Combine(pack, "SZ-Wide.xml"), Library.Updates.GetLibrarySizes());
                 Assert.Contains(Path.Combine(pack, "TMP-Wide.xml"), Library.Updates.GetLibraryTemplates());
                 Assert.Contains("TestSigns", Library.Updates.GetLibraryImageSections());
+                Assert.Contains("Exits", Library.Updates.GetLibraryImageSections());
+                Assert.Equal(new[] { Path.Combine(pack, "Exits", "IMG-Exit.xml") }, Library.Updates.GetLibrarySectionImages("Exits"));
                 Assert.NotEmpty(Directory.GetFiles(Path.Combine(Configuration.FileDatabaseCache, "TestSigns")));
 
                 using (var ui = new Ui(Ui.Press(DialogResult.Yes)))
@@ -108,6 +112,57 @@ namespace Aldevia.LabelPrint.Tests
             {
                 Registry.DeleteKey("", @"Updates\Escape");
                 Directory.Delete(source, true);
+            }
+        }
+
+        [Fact]
+        public void DownloadCutShortIsReportedAndAStoppedOneKeepsTheInstalledVersion()
+        {
+            // A server that sends ten of the thousand bytes it announces for Short.zip, and never
+            // answers for Slow.zip.
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            bool slowAsked = false;
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        var client = listener.AcceptTcpClient();
+                        var stream = client.GetStream();
+                        var request = new StreamReader(stream).ReadLine();
+                        if (!request.Contains("Short.zip")) { slowAsked = true; continue; }
+                        byte[] reply = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 1000\r\nConnection: close\r\n\r\n0123456789");
+                        stream.Write(reply, 0, reply.Length);
+                        client.Close();
+                    }
+                }
+                catch { }
+            }) { IsBackground = true }.Start();
+            string site = string.Format("http://127.0.0.1:{0}/", ((IPEndPoint)listener.LocalEndpoint).Port);
+            Registry.SetDecimalValue("", @"Updates\Slow\Version", 1m);
+            var items = new[] { "Short.zip", "Slow.zip" }.Select(p => new Forms.Updates.UpdateListItem { Filename = site + p, Name = p, Version = 1.5f, Date = DateTime.Now }).ToList();
+            try
+            {
+                using (var ui = new Ui(Ui.Press(DialogResult.Yes), Ui.Press(DialogResult.OK)))
+                using (var updates = new Forms.Updates(items, Forms.Updates.WEB_SOURCE))
+                using (var stop = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    updates.Show();
+                    // Cancelled while Slow.zip downloads, or after half a minute.
+                    var started = DateTime.Now;
+                    stop.Tick += (s, e) => { if (slowAsked || DateTime.Now - started > TimeSpan.FromSeconds(30)) { stop.Stop(); Ui.Call(updates, "btnCancel_Click"); } };
+                    stop.Start();
+                    Ui.Call(updates, "btnUpdate_Click");
+                    Assert.Contains("Short.zip: ", ui.Messages[1]);
+                }
+                Assert.Equal(1m, Registry.GetDecimalValue("", @"Updates\Slow\Version"));
+            }
+            finally
+            {
+                Registry.DeleteKey("", @"Updates\Slow");
+                listener.Stop();
             }
         }
 

@@ -29,6 +29,12 @@ namespace Aldevia.LabelPrint.Tests
             public override void OnEndPage(PrintDocument document, PrintPageEventArgs e) { e.Graphics.Dispose(); }
         }
 
+        /// <summary>A printer that fails as one that is offline does.</summary>
+        sealed class OfflinePrintController : PrintController
+        {
+            public override void OnStartPrint(PrintDocument document, PrintEventArgs e) { throw new System.InvalidOperationException("Printer offline"); }
+        }
+
         /// <summary>Whether the page is blue at the centre of the label across, down, in millimetres from its corner.</summary>
         private static bool Blue(Bitmap Page, Data.Size Size, RectangleF Printable, int Across, int Down)
         {
@@ -79,10 +85,10 @@ namespace Aldevia.LabelPrint.Tests
         }
 
         [Fact]
-        public void PrintIsRefusedWithNoPanelTicked()
+        public void PrintIsRefusedWithNoPanelTickedAndCanBeTriedAgainAfterAFailure()
         {
             using (var main = new MainWindow())
-            using (var ui = new Ui(Ui.Press(DialogResult.OK)))
+            using (var ui = new Ui(Ui.Press(DialogResult.OK), Ui.Press(DialogResult.OK)))
             {
                 WizardTests.NewSign(main);
                 main.Call("btnElementsComplete_Click");
@@ -93,6 +99,14 @@ namespace Aldevia.LabelPrint.Tests
 
                 Assert.Empty(pages.Pages);
                 Assert.Equal(new[] { Resources.stringPanels }, ui.Messages);
+                Assert.False(main.Get<KryptonCheckButton>("btnPrint").Checked);
+
+                ((CheckBox)main.Get<Control>("pnlPrinterPanels").Controls.Find("check_0_0", true)[0]).Checked = true;
+                main.Get<PrintDocument>("printDoc").PrintController = new OfflinePrintController();
+                main.Get<KryptonCheckButton>("btnPrint").Checked = true;
+
+                Assert.Equal(Resources.stringUnableToPrint + "Printer offline", ui.Messages[1]);
+                Assert.True(main.Get<KryptonCheckButton>("btnPrint").Enabled);
                 Assert.False(main.Get<KryptonCheckButton>("btnPrint").Checked);
             }
         }

@@ -47,6 +47,9 @@ namespace Aldevia.LabelPrint.Tests
                 using (new Ui(SaveAs("Tests", "First", "A saved sign")))
                     main.Call("btnSaveJob_Click");
                 Assert.True(File.Exists(Path.Combine(Configuration.SaveLocation, "Tests", "First.sdfe")));
+                // The file holds the sign's XML and nothing after it.
+                byte[] xml = Data.Misc.LoadEncryptedFile(Path.Combine(Configuration.SaveLocation, "Tests", "First.sdfe"), out var keys);
+                Assert.EndsWith("</FileObject>", System.Text.Encoding.UTF8.GetString(xml), System.StringComparison.Ordinal);
 
                 main.Call("btnNewSign_Click");
                 using (new Ui(LoadSign("Tests", "First")))
@@ -91,17 +94,22 @@ namespace Aldevia.LabelPrint.Tests
         }
 
         [Fact]
-        public void DeleteRemovesOnlyTheSignSelectedInTheShownSection()
+        public void SignsListedFirstCanBeChosenAndDeleteRemovesOnlyTheSignSelectedInTheShownSection()
         {
             using (var main = new MainWindow())
             {
                 var job = WizardTests.NewSign(main);
+                job.Save("", "Root", "Sign with no section", null);
                 job.Save("Exits", "Exit", "Exit sign", null);
                 job.Save("Hazards", "Clear", "Keep clear", null);
+                string rootDescription = null;
                 using (new Ui(f =>
                 {
                     var sections = Ui.Get<KryptonComboBox>(f, "lstSections");
                     var files = Ui.Get<KryptonListBox>(f, "lstFiles");
+                    // The list shown first holds the signs saved with no section.
+                    files.SelectedIndex = 0;
+                    rootDescription = Ui.Get<Button>(f, "btnLoad").Enabled ? Ui.Get<Label>(f, "lblDescription").Text : null;
                     sections.SelectedIndex = sections.Items.IndexOf("Exits");
                     files.SelectedIndex = 0;
                     sections.SelectedIndex = sections.Items.IndexOf("Hazards");
@@ -112,6 +120,7 @@ namespace Aldevia.LabelPrint.Tests
                 }, Ui.Press(DialogResult.Yes)))
                     main.Call("btnLoadSign_Click");
 
+                Assert.Equal("Sign with no section", rootDescription);
                 Assert.True(File.Exists(Path.Combine(Configuration.SaveLocation, "Exits", "Exit.sdfe")));
                 Assert.False(File.Exists(Path.Combine(Configuration.SaveLocation, "Hazards", "Clear.sdfe")));
             }

@@ -47,6 +47,13 @@ namespace Aldevia.LabelPrint.Tests
                 Assert.Equal("Portrait text and picture", job.Template.Name);
                 Assert.Equal("Exit", job.Template.ContainsImages.Image.Name);
                 Assert.NotNull(main.Get<PictureBox>("imgPreview").Image);
+
+                // Choosing the pictogram section again releases the buttons it showed before.
+                var section = main.Get<System.Collections.Generic.List<CheckBox>>("_imageSectionButtons")[0];
+                var shown = main.Get<Control>("tblImages").Controls[0];
+                section.Checked = false;
+                section.Checked = true;
+                Assert.True(shown.IsDisposed);
             }
         }
 

@@ -392,10 +392,12 @@ namespace Aldevia.LabelPrint {
 
                 // Show everything
                 pnlStepImageRight.Visible = tblImages.Visible = true;
-            } catch {
+            } catch(Exception ex) {
+                ComponentFactory.Krypton.Toolkit.KryptonMessageBox.Show(Aldevia.LabelPrint.Resources.stringUnableToLoad + ex.Message, Aldevia.LabelPrint.Resources.stringApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             } finally {
                 if(frmStatus != null) {
                     frmStatus.Hide();
+                    frmStatus.Dispose();
                 }
 
                 frmStatus = null;

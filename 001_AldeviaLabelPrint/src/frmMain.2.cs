@@ -726,11 +726,15 @@ namespace Aldevia.LabelPrint
 
                 foreach (string dataItem in data)
                 {
-                    Picture temp = Picture.LoadFromFile(dataItem);
+                    // A picture file that cannot be read gets no button, as in the image catalogue.
+                    Picture temp;
+                    try { temp = Picture.LoadFromFile(dataItem); }
+                    catch { continue; }
 
                     // Pictures without a button bitmap get no button.
                     if (temp.ButtonBitmap == null)
                     {
+                       temp.Dispose();
                        continue;
                     }
 
@@ -756,10 +760,8 @@ namespace Aldevia.LabelPrint
                     imageButton.CheckedChanged += imageSelection_CheckedChanged;
                 }
 
+                // The list is kept, so the next section's ClearImageButtons disposes these buttons.
                 tblImages.Controls.AddRange(_imageButtons.ToArray());
-
-                // Clean out the buttons
-                _imageButtons = null;
             }
             finally
             {

@@ -224,7 +224,8 @@ namespace Aldevia.LabelPrint
 
 		private void GenerateProductionImage()
 		{
-			// Calculate the internal page template dimensions
+			// Calculate the internal page template dimensions; the previous image is released.
+			if (_productionImage != null) _productionImage.Dispose();
 			_productionImage = Library.Image.GenerateMainImage(300, _currentJob, null, true, false, false);
 			if (_productionImage == null)
 			{
@@ -328,6 +329,8 @@ namespace Aldevia.LabelPrint
 				allPanel.Location = new Point((totalWidth / 4), (totalHeight / (_currentJob.Size.LabelsDown + 1)) * _currentJob.Size.LabelsDown);
 				pnlPrinterPanels.Controls.Add(allPanel);
 			}
+			// The previous step's resized production image is released before a new one is made.
+			if (imgProduction.Image != null) imgProduction.Image.Dispose();
 			imgProduction.Image = null;
 		}
 

@@ -97,10 +97,13 @@ namespace Aldevia.LabelPrint
 					if (DialogResult == DialogResult.Abort)
 						return;
 				}
-				catch
+				catch (Exception ex)
 				{
 					// An exception from any loader aborts the form the same way a loader-set Abort
-					// does, but here the form also closes.
+					// does, but here the form also closes, after the cause is logged and shown.
+					frmLoading.Hide();
+					Log.RecordToLog("MainForm: Load", "Unable to load", ex);
+					MessageBox.Show(Resources.stringUnableToLoad + ex.Message);
 					DialogResult = DialogResult.Abort;
 					Close();
 					return;
@@ -711,6 +714,9 @@ namespace Aldevia.LabelPrint
 						_frmPrinting = null;
 					}
 					KryptonMessageBox.Show(Resources.stringUnableToPrint + ex.Message, Resources.stringApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+					btnPrint.Enabled = true;
+					Cursor = Cursors.Default;
+					btnPrint.Checked = false;
 				}
 			}
 		}

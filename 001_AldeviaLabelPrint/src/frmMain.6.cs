@@ -142,6 +142,7 @@ namespace Aldevia.LabelPrint
 							// border offset, plus half a text height. It shows the stored Width x
 							// Height, not the rotated footprint.
 							e.Graphics.DrawString(textToPrint, printAdditionalInformationFont, Brushes.Gray, new PointF((float)(left + ((_currentJob.Size.Rotate90 ? _currentJob.Size.Height : _currentJob.Size.Width) / 2d) - (measureTextSize.Width / 2)), top + (float)(_currentJob.Size.Rotate90 ? _currentJob.Size.Width : _currentJob.Size.Height) + Math.Max(_currentJob.Size.BorderOffset * 2, 0) + (measureTextSize.Height * 0.5f)));
+							printAdditionalInformationFont.Dispose();
 						}
 					}
 				}
@@ -662,9 +663,8 @@ namespace Aldevia.LabelPrint
 
 		private void btnFontMinus_Click(object sender, EventArgs e)
 		{
-			// An empty box counts as 1. Any other text is parsed as is, and the key filter keeps
-			// it to digits.
-			int size = string.IsNullOrWhiteSpace(txtFontSize.Text) ? 1 : int.Parse(txtFontSize.Text);
+			// An empty box, or text that is not a whole number (pasted text can be), counts as 1.
+			int size = int.TryParse(txtFontSize.Text, out size) ? size : 1;
 
 			// The font size stays within 1 to 250.
 			if (size > 1)
@@ -679,7 +679,7 @@ namespace Aldevia.LabelPrint
 
 		private void btnFontPlus_Click(object sender, EventArgs e)
 		{
-			int size = string.IsNullOrWhiteSpace(txtFontSize.Text) ? 1 : int.Parse(txtFontSize.Text);
+			int size = int.TryParse(txtFontSize.Text, out size) ? size : 1;
 
 			if (size < 250)
 			{
@@ -700,8 +700,9 @@ namespace Aldevia.LabelPrint
 			PlayClick();
 
 			// This runs for every text change, including the Plus and Minus buttons, and it needs
-			// an active element.
-			_activeElement.CurrentFont.Size = (float)(string.IsNullOrEmpty(txtFontSize.Text) ? 1 : int.Parse(txtFontSize.Text));
+			// an active element. Text that is not a whole number, such as a pasted word, counts as 1.
+			int size;
+			_activeElement.CurrentFont.Size = (float)(int.TryParse(txtFontSize.Text, out size) ? size : 1);
 
 			_currentJob.UpdateAudit();
 
@@ -710,9 +711,9 @@ namespace Aldevia.LabelPrint
 
 		private void txtFontSize_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			// Only digits and Backspace are accepted, so pasted text is the only way for other
-			// characters to reach int.Parse.
-			e.Handled = e.KeyChar != (char)Keys.Back && !Char.IsNumber(e.KeyChar);
+			// Only the digits 0 to 9 and Backspace are accepted, so pasted text is the only way for
+			// other characters to reach the size.
+			e.Handled = e.KeyChar != (char)Keys.Back && (e.KeyChar < '0' || e.KeyChar > '9');
 		}
 
 		#endregion

@@ -335,6 +335,7 @@ namespace Aldevia.LabelPrint
             g.DrawImage(Resources.bitmapCrosshairImage, ((b.Width - Resources.bitmapCrosshairImage.Width) / 2f) - _horizontalAdjustment * 2f, 
                 (b.Height - Resources.bitmapCrosshairImage.Height) / 2f - _verticalAdjustment * 2f);
 
+            if (imgAlignment.Image != null) imgAlignment.Image.Dispose();
             imgAlignment.Image = b;
             g.Dispose();
         }
@@ -382,6 +383,7 @@ namespace Aldevia.LabelPrint
                 System.Drawing.Image flip = Library.Image.ImageResize(_mainImage, pnlStepElementRight.ClientSize.Width - 10, pnlStepElementRight.ClientSize.Height - 10, false);
                 imgPreview.SetBounds((pnlStepElementRight.ClientSize.Width - flip.Width) / 2, (pnlStepElementRight.ClientSize.Height - flip.Height) / 2, flip.Width, flip.Height);
                 
+                if (imgPreview.Image != null) imgPreview.Image.Dispose();
                 imgPreview.Image = flip;
                 imgPreview.Visible = pnlStepElementRight.Visible;
             }
@@ -435,9 +437,9 @@ namespace Aldevia.LabelPrint
         {
             // The chooser is disposed and the field cleared so that the next click can open a
             // fresh one.
-            _alignmentChooser.Visible = false;
             if (_alignmentChooser != null)
             {
+                _alignmentChooser.Visible = false;
                 Controls.Remove(_alignmentChooser);
                 _alignmentChooser.Dispose();
                 _alignmentChooser = null;
@@ -450,9 +452,9 @@ namespace Aldevia.LabelPrint
             GeneratePreviewImage();
 
             // One pick closes the chooser, in the same way as leaving it.
-            _alignmentChooser.Visible = false;
             if (_alignmentChooser != null)
             {
+                _alignmentChooser.Visible = false;
                 Controls.Remove(_alignmentChooser);
                 _alignmentChooser.Dispose();
                 _alignmentChooser = null;

@@ -254,7 +254,9 @@ namespace Aldevia.LabelPrint
             tmrPreview.Stop();
             // The preview is rebuilt at 100 with the active element and the grid flag from
             // btnGrid, so toggling the grid or changing the selection needs only another tick to
-            // show up.
+            // show up. The previous full-size image is released first.
+            if (_mainImage != null)
+                _mainImage.Dispose();
             _mainImage = Aldevia.LabelPrint.Library.Image.GenerateMainImage(100, _currentJob, _activeElement, false, false, (bool)btnGrid.Checked);
 
             // A null image leaves the previous preview on screen untouched and only warns; the
@@ -274,7 +276,9 @@ namespace Aldevia.LabelPrint
             // right or bottom. For example a panel 500 wide and an image 490 wide places the image
             // at x = 5.
             imgPreview.SetBounds((pnlStepElementRight.ClientSize.Width - scaledImage.Width) / 2, (pnlStepElementRight.ClientSize.Height - scaledImage.Height) / 2, scaledImage.Width, scaledImage.Height);
-            // The scaled image replaces the previous one without it being disposed here.
+            // The scaled image replaces the previous one, which is released.
+            if (imgPreview.Image != null)
+                imgPreview.Image.Dispose();
             imgPreview.Image = scaledImage;
             imgPreview.Visible = true;
         }

@@ -26,11 +26,11 @@ namespace Aldevia.LabelPrint
                 // font can be created at 12 points.
                 try
                 {
-                    new Font("Arial Rounded MT", 12.0F);
+                    new Font("Arial Rounded MT", 12.0F).Dispose();
                 }
                 catch
                 {
-                    new Font(this.Font.FontFamily, 12F);
+                    new Font(this.Font.FontFamily, 12F).Dispose();
                 }
             }
             catch (Exception ex)
@@ -189,6 +189,7 @@ namespace Aldevia.LabelPrint
                                 {
                                     bmpLabel = Library.Image.ImageResize(bmpInput, 300, 300, false) as Bitmap;
                                 }
+                                bmpInput.Dispose();
                             }
                             catch
                             {
@@ -217,6 +218,7 @@ namespace Aldevia.LabelPrint
                         // inside the bitmap.
                         g.DrawRectangle(System.Drawing.Pens.Black, new System.Drawing.Rectangle(0, 0, bmpLabel.Width - 1, bmpLabel.Height - 1));
                         g.Dispose();
+                        Bitmap bmpPlaceholder = bmpLabel;
                         //Resize, and return to the grid, and keep going!
                         if (_smallButtons)
                         {
@@ -226,6 +228,7 @@ namespace Aldevia.LabelPrint
                         {
                             bmpLabel = (Library.Image.ImageResize(bmpLabel, 300, 300, false)) as Bitmap;
                         }
+                        bmpPlaceholder.Dispose();
                     }
 
                     ComponentFactory.Krypton.Toolkit.KryptonCheckButton btnNew = new ComponentFactory.Krypton.Toolkit.KryptonCheckButton();

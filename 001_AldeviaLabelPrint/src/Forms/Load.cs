@@ -78,9 +78,13 @@ namespace Aldevia.LabelPrint.Forms
                     foreach (string section in sections)
                     {
                         // "*.sdf*" covers both .sdf and .sdfe, so a folder holding only .sdfe
-                        // files still gets a section.
-                        if (Directory.GetFiles(section, "*.sdf*").Length > 0)
-                            lstSections.Items.Add(Path.GetFileName(section));
+                        // files still gets a section; an unreadable folder is left out.
+                        try
+                        {
+                            if (Directory.GetFiles(section, "*.sdf*").Length > 0)
+                                lstSections.Items.Add(Path.GetFileName(section));
+                        }
+                        catch { }
                     }
                 }
             } catch { }
@@ -201,6 +205,9 @@ namespace Aldevia.LabelPrint.Forms
                 if (_seletedFile != null)
                     _seletedFile.Dispose();
                 _seletedFile = null;
+                if (imgPreview.Image != null)
+                    imgPreview.Image.Dispose();
+                imgPreview.Image = null;
 
                 if (lstFiles.SelectedIndex < 0)
                 {
@@ -220,8 +227,8 @@ namespace Aldevia.LabelPrint.Forms
                     if ((fileItem.PreviewImage == null) || (fileItem.PreviewImage.Length == 0))
                         imgPreview.Image = null;
                     else
-                        using (var memStream = new MemoryStream(fileItem.PreviewImage))
-                            imgPreview.Image = new Bitmap(memStream);
+                        // The bitmap reads its stream for as long as it lives, so the stream stays open.
+                        imgPreview.Image = new Bitmap(new MemoryStream(fileItem.PreviewImage));
                     // Stored only after the load and preview succeed, so SelectedFile is null
                     // after a failure.
                     _seletedFile = fileItem;
@@ -291,8 +298,9 @@ namespace Aldevia.LabelPrint.Forms
 				lstFiles.SelectedIndex = -1;
 				f.Dispose();
 			}
-			catch
+			catch (Exception ex)
 			{
+				KryptonMessageBox.Show(ex.Message, Resources.stringApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
 		}
 

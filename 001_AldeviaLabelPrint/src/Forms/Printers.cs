@@ -759,6 +759,7 @@ namespace Aldevia.LabelPrint.Forms
             // Sorted by full path, so install-folder entries and library entries are ordered by
             // folder before name.
             files.Sort();
+            int cells = 0;
             foreach (string sFile in files)
             {
                 // A file that fails to load or render is skipped and adds no cell.
@@ -770,6 +771,7 @@ namespace Aldevia.LabelPrint.Forms
                     // then scaled to fit about 70.9 pt, roughly 4 pixels per point.
                     System.Drawing.Image im = Library.Image.ImageResize(p.Bitmap, (int)maxImageSize*4, (int)maxImageSize*4, false);
                     iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance(PngBytes(im));
+                    im.Dispose();
                     img.ScaleToFit(maxImageSize, maxImageSize);
                     PdfPCell pc = CreateCell();
                     Paragraph p2 = new Paragraph(string.Format("{0}", p.Name), _fontSmallWhite);
@@ -779,14 +781,15 @@ namespace Aldevia.LabelPrint.Forms
                     pc.AddElement(img);
                     pc.AddElement(p2);
                     results.AddCell(pc);
+                    cells++;
                     p.Dispose();
                     p = null;
                 }
                 catch{}
             }
             // Pads the last row to a multiple of six cells, because PdfPTable drops an incomplete
-            // final row. For example, 14 files leave 14 % 6 = 2, so 4 empty cells are added.
-            for (int i = 0; files.Count() % 6 != 0 && i < 6 - files.Count() % 6; i++)
+            // final row. For example, 14 cells leave 14 % 6 = 2, so 4 empty cells are added.
+            for (int i = 0; cells % 6 != 0 && i < 6 - cells % 6; i++)
             {
                 results.AddCell(CreateCell());
             }

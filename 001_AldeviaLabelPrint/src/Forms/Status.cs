@@ -15,7 +15,6 @@ namespace Aldevia.LabelPrint.Forms
 
     private void kryptonPanel_Paint(object sender, PaintEventArgs e)
     {
-      SetInformation("",0);
       Visible = true;
     }
 

@@ -65,6 +65,7 @@ namespace Aldevia.LabelPrint.Forms
         private void lstItems_SelectedIndexChanged(object sender, EventArgs e)
         {
             //Clear display
+            if (imgPreview.Image != null) imgPreview.Image.Dispose();
             imgPreview.Image = null;
             lblDescription.Text = "";
             btnLoad.Enabled = false;
@@ -81,7 +82,8 @@ namespace Aldevia.LabelPrint.Forms
             lblDescription.Text = SelectedFile.Description;
             // An empty preview array is treated the same as no preview.
             if (SelectedFile.PreviewImage == null || SelectedFile.PreviewImage.Length == 0) imgPreview.Image = null;
-            else using (var imageStream = new MemoryStream(SelectedFile.PreviewImage)) imgPreview.Image = new Bitmap(imageStream);
+            // The bitmap reads its stream for as long as it lives, so the stream stays open.
+            else imgPreview.Image = new Bitmap(new MemoryStream(SelectedFile.PreviewImage));
             btnLoad.Enabled = true;
         }
 

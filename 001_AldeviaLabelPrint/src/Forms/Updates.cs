@@ -151,6 +151,9 @@ namespace Aldevia.LabelPrint.Forms
                             Thread.Yield();
                         }
 
+                        if (_stopUpdate)
+                            break;
+
                         if (_tmpFilename.StartsWith("Error"))
                         {
                             updateErros.AppendLine(String.Format("{0}: {1}", item.Name, _tmpFilename.Substring(7)));
@@ -192,6 +195,10 @@ namespace Aldevia.LabelPrint.Forms
 
                             if (!Path.GetFullPath(ExtractedFilePath).StartsWith(extractFolder, StringComparison.OrdinalIgnoreCase))
                                 throw new InvalidDataException(String.Format("Entry {0} lies outside the extraction folder.", theEntry.Name));
+
+                            // Folder entries hold no data; their files' folders are made below.
+                            if (theEntry.IsDirectory)
+                                continue;
 
                             SetText(String.Format("Unpacking {0}\r\n{1}", item.Name, Path.GetFileNameWithoutExtension(ExtractedFilePath)));
 
@@ -341,7 +348,7 @@ namespace Aldevia.LabelPrint.Forms
                     {
                         ms = new MemoryStream();
                         cachedImage.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                        File.WriteAllBytes(cacheFilename, ms.GetBuffer());
+                        File.WriteAllBytes(cacheFilename, ms.ToArray());
                     }
                     catch (Exception e)
                     {
@@ -410,6 +417,9 @@ namespace Aldevia.LabelPrint.Forms
         private void GetWebBasedFile(Object source)
         {
             WebRequest request = null;
+            WebResponse response = null;
+            BinaryWriter tmpFile = null;
+            BinaryReader strm = null;
             String tmpFilename = Path.GetTempFileName();
             try
             {
@@ -417,14 +427,17 @@ namespace Aldevia.LabelPrint.Forms
                 var uri = new Uri(source.ToString().Trim());
 
                 request = WebRequest.Create(uri);
-                var response = request.GetResponse();
-                var tmpFile = new BinaryWriter(File.OpenWrite(tmpFilename));
-                var strm = new BinaryReader(response.GetResponseStream());
+                response = request.GetResponse();
+                tmpFile = new BinaryWriter(File.OpenWrite(tmpFilename));
+                strm = new BinaryReader(response.GetResponseStream());
 
                 var bytesRead = 0L;
                 while (bytesRead < response.ContentLength)
                 {
                     var data = strm.ReadBytes(4096);
+                    // A connection closed before the announced length gives no more data.
+                    if (data.Length == 0)
+                        throw new EndOfStreamException();
                     bytesRead += data.Length;
                     tmpFile.Write(data, 0, data.Length);
 
@@ -444,6 +457,15 @@ namespace Aldevia.LabelPrint.Forms
             {
                 if (request != null)
                     try { request.Abort(); }
+                    catch { }
+                if (tmpFile != null)
+                    try { tmpFile.Dispose(); }
+                    catch { }
+                if (strm != null)
+                    try { strm.Dispose(); }
+                    catch { }
+                if (response != null)
+                    try { response.Close(); }
                     catch { }
                 try { File.Delete(tmpFilename); }
                 catch { }

@@ -83,7 +83,7 @@ namespace Aldevia.LabelPrint.Data
 			{
 				if (File == null)
 					return null;
-				if (_imageButton == null && !string.IsNullOrWhiteSpace(File))
+				if (_imageButton == null && !string.IsNullOrWhiteSpace(File) && _loadedFile != null)
 				{
 					string fileName = Configuration.CheckForCacheImage(Path.Combine(Path.GetDirectoryName(_loadedFile), File), new System.Drawing.Size(200, 200));
 					if (System.IO.File.Exists(fileName))
@@ -139,7 +139,8 @@ namespace Aldevia.LabelPrint.Data
 				else
 					reader = new StreamReader(Filename);
 				var ser = new XmlSerializer(typeof(Border));
-				src = ser.Deserialize(reader) as Border;
+				using (reader)
+					src = ser.Deserialize(reader) as Border;
 				src._fileKeys = keys;
 				src._loadedFile = Filename;
 				return src;
@@ -169,7 +170,11 @@ namespace Aldevia.LabelPrint.Data
 					ser.Serialize(fs, this);
 				}
 			}
-			catch { }
+			catch (Exception ex)
+			{
+				Log.RecordToLog("Frame: Save to file", string.Format("Unable to save file {0}", Filename), ex);
+				throw;
+			}
 		}
 		public Border Clone()
 		{

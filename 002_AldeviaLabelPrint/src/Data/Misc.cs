@@ -68,7 +68,7 @@ namespace Aldevia.LabelPrint.Data
 									writer.Write(data);
 								}
 							}
-							fileContents = ms.GetBuffer();
+							fileContents = ms.ToArray();
 						}
 					}
 

@@ -138,7 +138,8 @@ namespace Aldevia.LabelPrint.Data
 				else
 					reader = new StreamReader(Filename);
 				var ser = new XmlSerializer(typeof(Picture));
-				src = ser.Deserialize(reader) as Picture;
+				using (reader)
+					src = ser.Deserialize(reader) as Picture;
 				src._fileKeys = keys;
 				src._loadedFile = Filename;
 				return src;
@@ -168,7 +169,11 @@ namespace Aldevia.LabelPrint.Data
 					ser.Serialize(fs, this);
 				}
 			}
-			catch { }
+			catch (Exception ex)
+			{
+				Log.RecordToLog("Image: Save to file", string.Format("Unable to save file {0}", Filename), ex);
+				throw;
+			}
 		}
 		public Picture Clone()
 		{

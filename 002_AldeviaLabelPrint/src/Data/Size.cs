@@ -127,7 +127,8 @@ namespace Aldevia.LabelPrint.Data
 				else
 					reader = new StreamReader(Filename);
 				var ser = new XmlSerializer(typeof(Size));
-				src = ser.Deserialize(reader) as Size;
+				using (reader)
+					src = ser.Deserialize(reader) as Size;
 				src._fileKeys = keys;
 				return src;
 			}

@@ -54,7 +54,7 @@ namespace Aldevia.LabelPrint.Data
 				if (_imageButton == null && !string.IsNullOrWhiteSpace(File))
 				{
 					// check for smaller small button
-					string fileName = Configuration.CheckForCacheImage(Path.Combine(Path.GetDirectoryName(_loadedFile), ButtonImage), new System.Drawing.Size(150, 150));
+					string fileName = Configuration.CheckForCacheImage(Path.Combine(Path.GetDirectoryName(_loadedFile), ButtonImage ?? File), new System.Drawing.Size(150, 150));
 					if (System.IO.File.Exists(fileName))
 					{
 						Bitmap img = null;
@@ -105,7 +105,7 @@ namespace Aldevia.LabelPrint.Data
 			{
 				if (_imageButton == null && !string.IsNullOrWhiteSpace(File))
 				{
-					string fileName = Configuration.CheckForCacheImage(Path.Combine(Path.GetDirectoryName(_loadedFile), ButtonImage), new System.Drawing.Size(300, 300));
+					string fileName = Configuration.CheckForCacheImage(Path.Combine(Path.GetDirectoryName(_loadedFile), ButtonImage ?? File), new System.Drawing.Size(300, 300));
 					if (System.IO.File.Exists(fileName))
 					{
 						Bitmap img = null;
@@ -167,7 +167,8 @@ namespace Aldevia.LabelPrint.Data
 				else
 					reader = new StreamReader(Filename);
 				var ser = new XmlSerializer(typeof(Substrate));
-				src = ser.Deserialize(reader) as Substrate;
+				using (reader)
+					src = ser.Deserialize(reader) as Substrate;
 				src._fileKeys = keys;
 				src._loadedFile = Filename;
 				return src;

@@ -302,7 +302,8 @@ namespace Aldevia.LabelPrint.Data
                 XmlSerializer _serializer = new XmlSerializer(typeof(Template));
 
                 // attempt to get template definition from xml stream
-                templ = _serializer.Deserialize(stream) as Template;
+                using (stream)
+                    templ = _serializer.Deserialize(stream) as Template;
 
                 // Deserialization creates a new instance, so these private fields are set after
                 // it. XmlSerializer never fills private fields.
@@ -560,8 +561,10 @@ namespace Aldevia.LabelPrint.Data
                 set
                 {
                     _currentColour = value;
-                    // Dropping the cached brush makes the Brush getter build a new one in the new
+                    // Releasing the cached brush makes the Brush getter build a new one in the new
                     // colour on next use.
+                    if (_brush != null)
+                        _brush.Dispose();
                     _brush = null;
                 }
             }
@@ -591,6 +594,8 @@ namespace Aldevia.LabelPrint.Data
                 {
                     _currentBackground = value;
                     // Same as for the foreground: the background brush is rebuilt on next use.
+                    if (_brushBackground != null)
+                        _brushBackground.Dispose();
                     _brushBackground = null;
                 }
             }
@@ -1364,10 +1369,8 @@ namespace Aldevia.LabelPrint.Data
                             return;
                         }
 
-                        using (System.IO.MemoryStream ms = new System.IO.MemoryStream(value))
-                        {
-                            this.Bitmap = new Bitmap(ms);
-                        }
+                        // The bitmap reads its stream for as long as it lives, so the stream stays open.
+                        this.Bitmap = new Bitmap(new System.IO.MemoryStream(value));
                     }
                 }
             }

@@ -47,9 +47,10 @@ namespace Aldevia.LabelPrint.Library
             {
                 // Every button is written, so only the one matching the value stays checked.
                 // Unchecking the others raises their CheckedChanged, which their handlers ignore.
+                bool stopEvents = _stopEvents;
                 _stopEvents = true;
-                // The finally clears the flag even if a Checked assignment throws, so later picks
-                // still notify the host.
+                // The finally restores the flag even if a Checked assignment throws, so later picks
+                // still notify the host, and a button checked here stays silent.
                 try
                 {
                     _selectedAlignment = value;
@@ -65,7 +66,7 @@ namespace Aldevia.LabelPrint.Library
                 }
                 finally
                 {
-                    _stopEvents = false;
+                    _stopEvents = stopEvents;
                 }
             }
         }
@@ -86,7 +87,7 @@ namespace Aldevia.LabelPrint.Library
         private void btnTL_CheckedChanged(object sender, EventArgs e)
         {
             // Only the button that became checked acts. Its setter call unchecks the rest and
-            // clears the flag before the event is raised.
+            // restores the flag before the event is raised.
             if (btnTL.Checked) { SelectedAlignment = Alignment.TopLeft; OnSelectedAlignmentChanged(); }
         }
 

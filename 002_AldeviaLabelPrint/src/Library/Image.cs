@@ -384,9 +384,14 @@ namespace Aldevia.LabelPrint.Library
                                         r.X = CurrentRectangle.Right - r.Width;
                                     }
 
-                                    // Opacity is 0 to 255, and 255 is drawn unchanged.
+                                    // Opacity is 0 to 255, and 255 is drawn unchanged; the
+                                    // opaque text bitmap is released once copied.
                                     if (el.Opacity < 255)
+                                    {
+                                        Bitmap opaqueImage = elementImage;
                                         elementImage = SetOpacity(elementImage, el.Opacity);
+                                        opaqueImage.Dispose();
+                                    }
 
                                     // The source rectangle picks the visible window out of the
                                     // text bitmap, so any overflow is clipped rather than scaled
@@ -402,7 +407,11 @@ namespace Aldevia.LabelPrint.Library
                                 System.Drawing.Image newImage = ImageResize(el.Image.Bitmap, CurrentRectangle.Width, CurrentRectangle.Height, true);
 
                                 if (el.Opacity < 255)
+                                {
+                                    System.Drawing.Image opaqueImage = newImage;
                                     newImage = SetOpacity(newImage, el.Opacity);
+                                    opaqueImage.Dispose();
+                                }
 
 
                                 g.DrawImage(newImage,
@@ -410,6 +419,7 @@ namespace Aldevia.LabelPrint.Library
                                     CurrentRectangle.Top + ((CurrentRectangle.Height - newImage.Height) / 2),
                                     newImage.Width,
                                     newImage.Height);
+                                newImage.Dispose();
 
                             }
                             else if(el.IsBorder)
@@ -472,10 +482,10 @@ namespace Aldevia.LabelPrint.Library
                 //add the corner radius etc to the base image
                 if (CurrentJob.Size.CornerRadius > 0)
                 {
-                    // TemplateArea.Width / Size.Width gives pixels per millimetre, so cr is the
-                    // label's corner radius in pixels. The division is done on a double Width, so
-                    // the fraction is kept.
-                    float cr = (float)(TemplateArea.Width / CurrentJob.Size.Width) * CurrentJob.Size.CornerRadius;
+                    // TemplateArea.Width / Width (the label's width as drawn, after orientation)
+                    // gives pixels per millimetre, so cr is the label's corner radius in pixels.
+                    // The division is done on a double Width, so the fraction is kept.
+                    float cr = (float)(TemplateArea.Width / Width) * CurrentJob.Size.CornerRadius;
 
                     System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
                     //create a entire rectangle path - force no border

@@ -182,10 +182,8 @@ namespace Aldevia.LabelPrint.Library
                         return;
                     }
 
-                    using (var imagestream = new MemoryStream(value))
-                    {
-                        Border.Image = new Bitmap(imagestream);
-                    }
+                    // The bitmap reads its stream for as long as it lives, so the stream stays open.
+                    Border.Image = new Bitmap(new MemoryStream(value));
                 }
             }
 
@@ -212,10 +210,8 @@ namespace Aldevia.LabelPrint.Library
                         return;
                     }
 
-                    using (var imagestream = new MemoryStream(value))
-                    {
-                        Image.Bitmap = new Bitmap(imagestream);
-                    }
+                    // The bitmap reads its stream for as long as it lives, so the stream stays open.
+                    Image.Bitmap = new Bitmap(new MemoryStream(value));
                 }
             }
 
@@ -435,7 +431,7 @@ namespace Aldevia.LabelPrint.Library
             if (FileLoaded != null)
             {
                 // Load in known job details and write to audit file
-                _jobAudit.JobInformation = new FileObjectBase();
+                _jobAudit.JobInformation = new FileObjectBase() { Size = _selectedSize, Orientation = _selectedOrientation, Substrate = _selectedSubstrate, BackgroundColour = _background, Border = _selectedBorder, Image = _selectedImages, Template = _selectedTemplate };
                 _jobAudit.UpdateAuditLog();
             }
         }
@@ -612,6 +608,8 @@ namespace Aldevia.LabelPrint.Library
             set
             {
                 _background = value;
+                if (_brush != null)
+                    _brush.Dispose();
                 _brush = null;
 
                 if (_jobAudit == null)
@@ -692,6 +690,8 @@ namespace Aldevia.LabelPrint.Library
         {
             StopJob();
 
+            if (_brush != null)
+                _brush.Dispose();
             _brush = null;
             _jobAudit = null;
 
@@ -741,11 +741,11 @@ namespace Aldevia.LabelPrint.Library
 
             // Clean the name and section just in case any characters are invalid for the operating system
             // Convert them to underscores
-            while (Section.IndexOfAny(Path.GetInvalidPathChars()) >= 0)
-                Section = Section.Replace(Section[Section.IndexOfAny(Path.GetInvalidPathChars())], '_');
+            while (Section.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
+                Section = Section.Replace(Section[Section.IndexOfAny(Path.GetInvalidFileNameChars())], '_');
 
-            while (Name.IndexOfAny(Path.GetInvalidPathChars()) >= 0)
-                Name = Name.Replace(Name[Name.IndexOfAny(Path.GetInvalidPathChars())], '_');
+            while (Name.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
+                Name = Name.Replace(Name[Name.IndexOfAny(Path.GetInvalidFileNameChars())], '_');
 
             var fname = Name;
 
@@ -786,7 +786,7 @@ namespace Aldevia.LabelPrint.Library
                     var ser = new XmlSerializer(typeof(FileObject));
                     ser.Serialize(stream, file);
 
-                    Misc.SaveEncryptedFile(stream.GetBuffer(), filename);
+                    Misc.SaveEncryptedFile(stream.ToArray(), filename);
                 }
             }
             catch (Exception ex)
@@ -829,7 +829,8 @@ namespace Aldevia.LabelPrint.Library
                 }
 
                 var ser = new XmlSerializer(typeof(FileObject));
-                data = ser.Deserialize(file) as FileObject;
+                using (file)
+                    data = ser.Deserialize(file) as FileObject;
 
                 return data;
             }

@@ -34,8 +34,9 @@ namespace Aldevia.LabelPrint.Library
 			set
 			{
 				// Setting Checked below fires the buttons' CheckedChanged handlers. This flag
-				// stops them raising the event from inside this setter, and finally clears it even
-				// if one throws.
+				// stops them raising the event from inside this setter, and finally restores it
+				// even if one throws.
+				bool stopEvents = this._stopEvents;
 				this._stopEvents = true;
 				try
 				{
@@ -46,7 +47,7 @@ namespace Aldevia.LabelPrint.Library
 				}
 				finally
 				{
-					this._stopEvents = false;
+					this._stopEvents = stopEvents;
 				}
 			}
 		}
@@ -72,7 +73,7 @@ namespace Aldevia.LabelPrint.Library
 			if (this.btnCL.Checked)
 			{
 				this.SelectedAlignment = TextAlignment.Left;
-				// Raised after the setter has cleared the flag, so one click gives one event.
+				// Raised after the setter has restored the flag, so one click gives one event.
 				this.OnSelectedAlignmentChanged();
 			}
 		}

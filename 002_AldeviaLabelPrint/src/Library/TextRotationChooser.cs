@@ -66,8 +66,8 @@ namespace Aldevia.LabelPrint.Library
 		public static System.Drawing.Image GetRotationImage(Rotation Rotation)
 		{
 			// A fresh chooser is built on every call, and the image comes from that instance's
-			// button; values outside the four give null.
-			TextRotationChooser chooser = new TextRotationChooser();
+			// button; values outside the four give null. The chooser is released on return.
+			using (TextRotationChooser chooser = new TextRotationChooser())
 			switch(Rotation) {
 				case Rotation.Rotation0:
 					return chooser.btn0.Values.Image;

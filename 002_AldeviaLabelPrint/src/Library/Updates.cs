@@ -117,12 +117,13 @@ namespace Aldevia.LabelPrint.Library
                             if (t.StartsWith("File "))
                             {
                                 string name = Registry.GetStringValue("", string.Format("{0}\\{1}", ObjectDatabase, t));
-                                // An entry matches only when the prefix directly follows a
-                                // "\<subkey>\" path segment, so the file must sit in a folder
-                                // named after its own update key, e.g. "...\U1\SZ-A4.xml" under
-                                // key "U1" matches "SZ-". Either separator and any case of the
-                                // key name match, as keys and paths are stored by the system.
-                                if (name.Replace('/', '\\').IndexOf(string.Format("\\{0}\\{1}", subkey, Prefix), StringComparison.OrdinalIgnoreCase) >= 0)
+                                // An entry matches when its file name starts with the prefix and
+                                // it sits below a "\<subkey>\" folder named after its own update
+                                // key, directly or in a section folder, e.g. "...\U1\SZ-A4.xml"
+                                // or "...\U1\Arrows\IMG-up.xml" under key "U1". Either separator
+                                // and any case of the key name match, as keys and paths are stored
+                                // by the system.
+                                if (name.Replace('/', '\\').IndexOf(string.Format("\\{0}\\", subkey), StringComparison.OrdinalIgnoreCase) >= 0 && Path.GetFileName(name.Replace('\\', '/')).StartsWith(Prefix, StringComparison.OrdinalIgnoreCase))
                                 {
                                     package.Add(name);
                                 }
