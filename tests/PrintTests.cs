@@ -85,6 +85,24 @@ namespace Aldevia.LabelPrint.Tests
         }
 
         [Fact]
+        public void RoundedCornersAreCutToTheRadiusOfTheLabelAsTurned()
+        {
+            using (var main = new MainWindow())
+            {
+                // A 90 x 50 mm label turned to portrait, with a 10 mm corner radius: about 39
+                // pixels at 100 dots per inch, so 9 pixels in from the corner lies outside the arc.
+                var job = WizardTests.NewSign(main);
+                job.Background = Color.Blue;
+                job.Size.CornerRadius = 10;
+                using (var label = (Bitmap)Library.Image.GenerateMainImage(100, job, null, true, true, false))
+                {
+                    int edge = (int)(Configuration.BleedArea * 100 / 25.4m);
+                    Assert.Equal(0, label.GetPixel(edge + 9, edge + 9).A);
+                }
+            }
+        }
+
+        [Fact]
         public void PrintIsRefusedWithNoPanelTickedAndCanBeTriedAgainAfterAFailure()
         {
             using (var main = new MainWindow())
