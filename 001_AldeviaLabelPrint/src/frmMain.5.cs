@@ -97,16 +97,12 @@ namespace Aldevia.LabelPrint
 					if (DialogResult == DialogResult.Abort)
 						return;
 				}
-				catch (Exception ex)
+				catch
 				{
 					// An exception from any loader aborts the form the same way a loader-set Abort
-					// does, but here the form also closes, after the cause is logged and shown.
-					frmLoading.Hide();
-					Log.RecordToLog("MainForm: Load", "Unable to load", ex);
-					MessageBox.Show(Resources.stringUnableToLoad + ex.Message);
+					// does; the outer catch then logs and shows the cause and closes the form.
 					DialogResult = DialogResult.Abort;
-					Close();
-					return;
+					throw;
 				}
 				if (DialogResult == DialogResult.Abort)
 					return;
