@@ -114,11 +114,10 @@ namespace Aldevia.LabelPrint
 
             try
             {
-                object Result = _resourceManager.GetObject(Name, _cultureInfo);
                 // ResourceManager may hand back an instance cached by its resource set, so callers
                 // should not dispose the result unless the manager is known to create a new object
                 // on each call.
-                return (System.Drawing.Bitmap)Result;
+                return (System.Drawing.Bitmap)_resourceManager.GetObject(Name, _cultureInfo);
             }
             catch (Exception ex)
             {
@@ -172,7 +171,7 @@ namespace Aldevia.LabelPrint
         public static string stringOK { get { return GetString(@"txtOK"); } }
         public static string stringUpdate { get { return GetString(@"txtUpdate"); } }
         public static string stringAddImage { get { return GetString(@"txtAddImage"); } }
-        public static string stringAddtext { get { return GetString(@"txtAddtext"); } }
+        public static string stringAddText { get { return GetString(@"txtAddtext"); } }
         public static string stringPreviewError { get { return GetString(@"txtPreviewError"); } }
         public static string stringApplicationError { get { return GetString(@"txtApplicationError"); } }
         public static string stringStartedNoPrinter { get { return GetString(@"txtStartedNoPrinter"); } }
@@ -351,11 +350,7 @@ namespace Aldevia.LabelPrint
         public static System.Drawing.Bitmap bitmapLayerDown { get { return GetBitmap(@"LayerDown"); } }
         public static System.Drawing.Bitmap bitmapLayerUp { get { return GetBitmap(@"LayerUp"); } }
         public static System.Drawing.Bitmap bitmapLeftButton { get { return GetBitmap(@"left"); } }
-        /// <summary>
-        /// The key is LeftPanelBack; the property name is kept as spelled because callers bind to
-        /// it.
-        /// </summary>
-        public static System.Drawing.Bitmap bitmapLeftPanelBackgroun { get { return GetBitmap(@"LeftPanelBack"); } }
+        public static System.Drawing.Bitmap bitmapLeftPanelBackground { get { return GetBitmap(@"LeftPanelBack"); } }
         public static System.Drawing.Bitmap bitmapLeftPanelBottom { get { return GetBitmap(@"LeftPanelBottom"); } }
         public static System.Drawing.Bitmap bitmapLeftPanelCentre { get { return GetBitmap(@"LeftPanelCentre"); } }
         public static System.Drawing.Bitmap bitmapLeftPanelCL { get { return GetBitmap(@"LeftPanelCL"); } }
@@ -375,9 +370,9 @@ namespace Aldevia.LabelPrint
         public static System.Drawing.Bitmap bitmapPortrait { get { return GetBitmap(@"Portrait"); } }
         public static System.Drawing.Bitmap bitmapPreviewPaneBottom { get { return GetBitmap(@"previewpane_bottom"); } }
         public static System.Drawing.Bitmap bitmapPreviewPaneBottomCorner { get { return GetBitmap(@"previewpane_bottomcorner"); } }
-        public static System.Drawing.Bitmap bitmapPreviewPaneBottomRight { get { return GetBitmap(@"previewpane_right"); } }
-        public static System.Drawing.Bitmap bitmapPreviewPaneBottomTop { get { return GetBitmap(@"previewpane_top"); } }
-        public static System.Drawing.Bitmap bitmapPreviewPaneBottomTopCorner { get { return GetBitmap(@"previewpane_topcorner"); } }
+        public static System.Drawing.Bitmap bitmapPreviewPaneRight { get { return GetBitmap(@"previewpane_right"); } }
+        public static System.Drawing.Bitmap bitmapPreviewPaneTop { get { return GetBitmap(@"previewpane_top"); } }
+        public static System.Drawing.Bitmap bitmapPreviewPaneTopCorner { get { return GetBitmap(@"previewpane_topcorner"); } }
         public static System.Drawing.Bitmap bitmapPreviousButton { get { return GetBitmap(@"previous"); } }
         public static System.Drawing.Bitmap bitmapPreviousHoverButton { get { return GetBitmap(@"previous_hover"); } }
         public static System.Drawing.Bitmap bitmapRemoveTextButton { get { return GetBitmap(@"removeText_button"); } }

@@ -25,9 +25,9 @@ namespace Aldevia.LabelPrint
 			imgMiddleTop.BackgroundImage = Resources.bitmapCentrePanelTop;
 			imgLoadPrinter.Image = Resources.bitmapLoadPrinterTray;
 			imgRightBottomRight.BackgroundImage = Resources.bitmapPreviewPaneBottomCorner;
-			imgRightCentre.BackgroundImage = Resources.bitmapPreviewPaneBottomRight;
-			imgRightTop.BackgroundImage = Resources.bitmapPreviewPaneBottomTop;
-			imgRightTopRight.BackgroundImage = Resources.bitmapPreviewPaneBottomTopCorner;
+			imgRightCentre.BackgroundImage = Resources.bitmapPreviewPaneRight;
+			imgRightTop.BackgroundImage = Resources.bitmapPreviewPaneTop;
+			imgRightTopRight.BackgroundImage = Resources.bitmapPreviewPaneTopCorner;
 			imgStep1.Image = Resources.bitmapStep1;
 			imgStep2.Image = Resources.bitmapStep2;
 			imgStep3.Image = Resources.bitmapStep3;

@@ -132,8 +132,7 @@ namespace Aldevia.LabelPrint.Data
 				StreamReader reader = null;
 				if (Path.GetExtension(Filename).ToUpper() == ".XMLE")
 				{
-					var byteData = Misc.LoadEncryptedFile(Filename, out keys);
-					encrypteddata = new MemoryStream(byteData);
+					encrypteddata = new MemoryStream(Misc.LoadEncryptedFile(Filename, out keys));
 					reader = new StreamReader(encrypteddata);
 				}
 				else
@@ -178,19 +177,19 @@ namespace Aldevia.LabelPrint.Data
 		}
 		public Border Clone()
 		{
-			Border yes = new Border();
+			Border rep = new Border();
 			if (_image != null)
-				yes._image = new Bitmap(_image);
-			yes._internalArea = new RectangleF(_internalArea.Location, _internalArea.Size);
-			yes.AspectSetting = AspectSetting;
-			yes.File = File;
-			yes.Name = Name;
-			yes.Orientation = Orientation;
-			yes.Sections = Sections == null ? null : (string[])Sections.Clone();
-			yes.Sizes = Sizes == null ? null : (SizeF[])Sizes.Clone();
-			yes._loadedFile = _loadedFile;
+				rep._image = new Bitmap(_image);
+			rep._internalArea = new RectangleF(_internalArea.Location, _internalArea.Size);
+			rep.AspectSetting = AspectSetting;
+			rep.File = File;
+			rep.Name = Name;
+			rep.Orientation = Orientation;
+			rep.Sections = Sections == null ? null : (string[])Sections.Clone();
+			rep.Sizes = Sizes == null ? null : (SizeF[])Sizes.Clone();
+			rep._loadedFile = _loadedFile;
 
-			return yes;
+			return rep;
 		}
 
 	}

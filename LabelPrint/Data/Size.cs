@@ -120,8 +120,7 @@ namespace Aldevia.LabelPrint.Data
 				StreamReader reader = null;
 				if (System.IO.Path.GetExtension(Filename).ToUpper() == ".XMLE")
 				{
-					var byteData = Misc.LoadEncryptedFile(Filename, out keys);
-					encrypteddata = new MemoryStream(byteData);
+					encrypteddata = new MemoryStream(Misc.LoadEncryptedFile(Filename, out keys));
 					reader = new StreamReader(encrypteddata);
 				}
 				else
@@ -161,9 +160,7 @@ namespace Aldevia.LabelPrint.Data
 				fs.Dispose();
 				return;
 			}
-			var msFs = fs as MemoryStream;
-			var encryptedBytes = msFs.ToArray();
-			Misc.SaveEncryptedFile(encryptedBytes, Filename);
+			Misc.SaveEncryptedFile((fs as MemoryStream).ToArray(), Filename);
 			fs.Dispose();
 		}
 		public Size Clone()

@@ -160,8 +160,7 @@ namespace Aldevia.LabelPrint.Data
 				StreamReader reader = null;
 				if (System.IO.Path.GetExtension(Filename).ToUpper() == ".XMLE")
 				{
-					var byteData = Misc.LoadEncryptedFile(Filename, out keys);
-					encrypteddata = new MemoryStream(byteData);
+					encrypteddata = new MemoryStream(Misc.LoadEncryptedFile(Filename, out keys));
 					reader = new StreamReader(encrypteddata);
 				}
 				else

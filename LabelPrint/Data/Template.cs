@@ -53,7 +53,7 @@ namespace Aldevia.LabelPrint.Data
         private string _loadedFile = null;
 
         /// <summary>
-        /// SRDV file key for any SRDV format files used in loading/saving
+        /// File keys of an encrypted (.xmle) file, used in loading/saving
         /// </summary>
         private Dictionary<string, byte[]> _fileKeys = new Dictionary<string, byte[]>();
 
@@ -125,7 +125,7 @@ namespace Aldevia.LabelPrint.Data
         {
             // Only the kept, non-manual elements are collected here. Elements ends up shorter
             // whenever manual additions were removed.
-            List<ElementInformation> Returned = new List<ElementInformation>();
+            List<ElementInformation> keptElements = new List<ElementInformation>();
 
             for (int i = 0; i < Elements.Length; i++)
             {
@@ -157,11 +157,11 @@ namespace Aldevia.LabelPrint.Data
                 // The element's picture is cleared too, so image elements come back with no image
                 // data.
                 ele.Image = null;
-                Returned.Add(ele);
+                keptElements.Add(ele);
             }
 
             // Replacing the array drops the null slots left by removed manual additions.
-            Elements = Returned.ToArray();
+            Elements = keptElements.ToArray();
 
             // After removal the sequences may have gaps, for example 1,2,4. They are renumbered
             // 1..n in array order so default and current sequence agree and stay contiguous.
@@ -198,9 +198,9 @@ namespace Aldevia.LabelPrint.Data
 
             // Arrays cannot grow, so the array is copied, the element appended and a new array
             // assigned. Anything holding the old array keeps seeing the old contents.
-            List<ElementInformation> returnstuff = new List<ElementInformation>(this.Elements);
-            returnstuff.Add(ele);
-            this.Elements = returnstuff.ToArray();
+            List<ElementInformation> newElements = new List<ElementInformation>(this.Elements);
+            newElements.Add(ele);
+            this.Elements = newElements.ToArray();
             return ele;
         }
 
@@ -214,9 +214,9 @@ namespace Aldevia.LabelPrint.Data
             // corners. Like the other Add methods, it needs a non-empty Elements array for Max.
             ElementInformation ele = new ElementInformation() { DefaultColour = Color.Black, DefaultBackgroundColour = Color.Black, DefaultRotation = Library.Rotation.Rotation0, DefaultSequence = this.Elements.Length, Name = "Border", IsColourChangable = true, IsFontChangable = true, IsMovable = true, ManualAddition = true, IsText = false, IsBorder = true, BorderWidth = 1, CornerRadius = 0, Opacity = 255, StartPosition = new System.Drawing.RectangleF(0, 0, 100, 100), Visible = true, CurrentSequence=Elements.Max(x=>x.CurrentSequence)+1  };
 
-            List<ElementInformation> returnstuff = new List<ElementInformation>(this.Elements);
-            returnstuff.Add(ele);
-            this.Elements = returnstuff.ToArray();
+            List<ElementInformation> newElements = new List<ElementInformation>(this.Elements);
+            newElements.Add(ele);
+            this.Elements = newElements.ToArray();
             return ele;
         }
 
@@ -244,9 +244,9 @@ namespace Aldevia.LabelPrint.Data
             // Same stacking rule as the other Add methods: one above the current highest sequence.
             ele.CurrentSequence=Elements.Max(x=>x.CurrentSequence)+1;
 
-            List<ElementInformation> returnstuff = new List<ElementInformation>(this.Elements);
-            returnstuff.Add(ele);
-            this.Elements = returnstuff.ToArray();
+            List<ElementInformation> newElements = new List<ElementInformation>(this.Elements);
+            newElements.Add(ele);
+            this.Elements = newElements.ToArray();
             return ele;
         }
 
@@ -280,7 +280,7 @@ namespace Aldevia.LabelPrint.Data
                 Template templ = new Template();
 
                 // Open the file.
-                Dictionary<string, byte[]> srdvKeys = null;
+                Dictionary<string, byte[]> keys = null;
                 StreamReader stream;
 
                 // The extension check ignores case, so .xmle and .XmlE both take the encrypted
@@ -289,8 +289,7 @@ namespace Aldevia.LabelPrint.Data
                 {
                     // The decrypted bytes are wrapped in memory so the same XmlSerializer path
                     // reads both plain and encrypted files.
-                    var result = Misc.LoadEncryptedFile(Filename, out srdvKeys);
-                    ms = new MemoryStream(result);
+                    ms = new MemoryStream(Misc.LoadEncryptedFile(Filename, out keys));
 
                     stream = new StreamReader(ms);
                 }
@@ -307,7 +306,7 @@ namespace Aldevia.LabelPrint.Data
 
                 // Deserialization creates a new instance, so these private fields are set after
                 // it. XmlSerializer never fills private fields.
-                templ._fileKeys = srdvKeys;
+                templ._fileKeys = keys;
                 templ._loadedFile = Filename;
 
                 return templ;
@@ -1318,10 +1317,9 @@ namespace Aldevia.LabelPrint.Data
                 /// <returns></returns>
                 public new ImageData Clone()
                 {
-                    Picture Returned = base.Clone();
                     // Assigning Image decodes the copied bytes into a new Bitmap, so the clone
                     // does not share a bitmap with this object.
-                    return new ImageData(Returned) { Image = this.Image == null ? null : (byte[])this.Image.Clone() };
+                    return new ImageData(base.Clone()) { Image = this.Image == null ? null : (byte[])this.Image.Clone() };
                 }
 
                 /// <summary>

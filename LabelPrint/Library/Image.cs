@@ -64,7 +64,7 @@ namespace Aldevia.LabelPrint.Library
        /// </summary>
        public static Region GetRegion(Bitmap bitmap)
        {
-           System.Drawing.Drawing2D.GraphicsPath g = new System.Drawing.Drawing2D.GraphicsPath();
+           System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
            int x = 0;
            Color transparentColor = bitmap.GetPixel(0, 0);
            for (int y = 0; y < bitmap.Height; y++)
@@ -84,22 +84,19 @@ namespace Aldevia.LabelPrint.Library
                                break;
                            ++xx;
                        }
-                       g.AddRectangle(new Rectangle(x, y, xx - x, 1));
+                       path.AddRectangle(new Rectangle(x, y, xx - x, 1));
                    }
                }
            }
-           Region region = new Region(g);
-           return region;
+           return new Region(path);
        }
 
         private static System.Drawing.RectangleF MeasureDisplayStringWidth(System.Drawing.Graphics graphics, string text, Font font, StringFormat format)
         {
             System.Drawing.Drawing2D.GraphicsPath objPath = new System.Drawing.Drawing2D.GraphicsPath();
-            objPath.AddString(text, font.FontFamily, (int) font.Style, ((float) graphics.DpiX) * font.SizeInPoints / 72.0f, new Point(0, 0), format);
+            objPath.AddString(text, font.FontFamily, (int) font.Style, graphics.DpiX * font.SizeInPoints / 72.0f, new Point(0, 0), format);
 
-            RectangleF bounds = objPath.GetBounds();
-
-            return bounds;
+            return objPath.GetBounds();
         }
 
         /// <summary>
@@ -174,7 +171,7 @@ namespace Aldevia.LabelPrint.Library
                 if (height <= 0) { height = 10; }
 
                 FinalImage = new Bitmap(width, height);
-                FinalImage.SetResolution((float)(int)DPI, (float)(int)DPI);
+                FinalImage.SetResolution((int)DPI, (int)DPI);
 
                 // Border artwork coordinates are in the artwork's own pixels; these factors map
                 // them onto the canvas. With no border image, bWidth and bHeight fall back to the
@@ -220,7 +217,7 @@ namespace Aldevia.LabelPrint.Library
                     FinalImage.MakeTransparent();
                 }
 
-                Graphics g = Graphics.FromImage(FinalImage as System.Drawing.Image);
+                Graphics g = Graphics.FromImage(FinalImage);
                 g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
                 g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
 
@@ -288,7 +285,7 @@ namespace Aldevia.LabelPrint.Library
 
                                 if (strSize.Height > 0 && strSize.Width > 0)
                                 {
-                                    if (strSize.Width > CurrentRectangle.Width && (int)el.CurrentTextAlignment == (int)TextAlignment.Left)
+                                    if (strSize.Width > CurrentRectangle.Width && el.CurrentTextAlignment == TextAlignment.Left)
                                         strSize.Width = CurrentRectangle.Width;
 
                                     // One extra pixel of height keeps the lowest row of the glyphs
@@ -298,7 +295,7 @@ namespace Aldevia.LabelPrint.Library
                                     elementImage = new Bitmap((int)strSize.Width, (int)strSize.Height, g);
                                     elementImage.MakeTransparent();
 
-                                    Graphics g2 = Graphics.FromImage(elementImage as System.Drawing.Image);
+                                    Graphics g2 = Graphics.FromImage(elementImage);
                                     g2.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighQuality;
                                     g2.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
 
@@ -311,7 +308,7 @@ namespace Aldevia.LabelPrint.Library
                                         g2.DrawString(el.Value, el.CurrentFont.Font, el.Brush,
                                             new RectangleF(0, -strSize.Top, elementImage.Width, elementImage.Height), sf);
                                     }
-                                    else if ((int)el.CurrentTextAlignment == (int)TextAlignment.Left)
+                                    else if (el.CurrentTextAlignment == TextAlignment.Left)
                                     {
                                         g2.DrawString(el.Value, el.CurrentFont.Font, el.Brush,
                                             new RectangleF(-strSize.Left, -strSize.Top, elementImage.Width, elementImage.Height), sf);
@@ -341,8 +338,8 @@ namespace Aldevia.LabelPrint.Library
                                     // The text bitmap starts out centred in the element. After a
                                     // rotation its width and height may be swapped, so the
                                     // centring uses the rotated size.
-                                    Rectangle r = new Rectangle((int)(CurrentRectangle.Left + (CurrentRectangle.Width / 2) - (elementImage.Width / 2)),
-                                                (int)(CurrentRectangle.Top + (CurrentRectangle.Height / 2) - (elementImage.Height / 2)),
+                                    Rectangle r = new Rectangle(CurrentRectangle.Left + (CurrentRectangle.Width / 2) - (elementImage.Width / 2),
+                                                CurrentRectangle.Top + (CurrentRectangle.Height / 2) - (elementImage.Height / 2),
                                                 elementImage.Width, elementImage.Height);
 
                                     int offsetY = 0, offsetX = 0;
@@ -375,7 +372,7 @@ namespace Aldevia.LabelPrint.Library
                                         r.Width = CurrentRectangle.Width;
                                     }
 
-                                    if ((int)el.CurrentTextAlignment == (int)TextAlignment.Left)
+                                    if (el.CurrentTextAlignment == TextAlignment.Left)
                                     {
                                         r.X = CurrentRectangle.Left;
                                     }
@@ -442,14 +439,14 @@ namespace Aldevia.LabelPrint.Library
                                     float ryy = ((float) CurrentRectangle.Height / 100.0F) * el.CornerRadius;
 
                                     path.StartFigure();
-                                    path.AddLine(new PointF((float)(CurrentRectangle.Left + rxx), (float) CurrentRectangle.Top), new PointF((float)(CurrentRectangle.Right - rxx), (float) CurrentRectangle.Top));
-                                    path.AddArc(new RectangleF((float)(CurrentRectangle.Right - rxx * 2.0F), (float) CurrentRectangle.Top, (float) (rxx * 2.0F), (float) (ryy * 2.0F)), 270.0F, 90.0F);
-                                    path.AddLine(new PointF((float) CurrentRectangle.Right, (float)(CurrentRectangle.Top + ryy)), new PointF((float) CurrentRectangle.Right, (float)(CurrentRectangle.Bottom - ryy)));
-                                    path.AddArc(new RectangleF((float)(CurrentRectangle.Right - rxx * 2.0F), (float)(CurrentRectangle.Bottom - ryy * 2.0F), (float) (rxx * 2.0F), (float) (ryy * 2.0F)), 0.0F, 90.0F);
-                                    path.AddLine(new PointF((float)(CurrentRectangle.Right - rxx), (float) CurrentRectangle.Bottom), new PointF((float)(CurrentRectangle.Left + rxx), (float) CurrentRectangle.Bottom));
-                                    path.AddArc(new RectangleF((float) CurrentRectangle.Left, (float)(CurrentRectangle.Bottom - ryy * 2.0F), (float) (rxx * 2.0F), (float) (ryy * 2.0F)), 90.0F, 90.0F);
-                                    path.AddLine(new PointF((float) CurrentRectangle.Left, (float)(CurrentRectangle.Bottom - ryy)), new PointF((float) CurrentRectangle.Left, (float)(CurrentRectangle.Top + ryy)));
-                                    path.AddArc(new RectangleF((float) CurrentRectangle.Left, (float) CurrentRectangle.Top, (float) (rxx * 2.0F), (float) (ryy * 2.0F)), 180.0F, 90.0F);
+                                    path.AddLine(new PointF(CurrentRectangle.Left + rxx, CurrentRectangle.Top), new PointF(CurrentRectangle.Right - rxx, CurrentRectangle.Top));
+                                    path.AddArc(new RectangleF(CurrentRectangle.Right - rxx * 2.0F, CurrentRectangle.Top, rxx * 2.0F, ryy * 2.0F), 270.0F, 90.0F);
+                                    path.AddLine(new PointF(CurrentRectangle.Right, CurrentRectangle.Top + ryy), new PointF(CurrentRectangle.Right, CurrentRectangle.Bottom - ryy));
+                                    path.AddArc(new RectangleF(CurrentRectangle.Right - rxx * 2.0F, CurrentRectangle.Bottom - ryy * 2.0F, rxx * 2.0F, ryy * 2.0F), 0.0F, 90.0F);
+                                    path.AddLine(new PointF(CurrentRectangle.Right - rxx, CurrentRectangle.Bottom), new PointF(CurrentRectangle.Left + rxx, CurrentRectangle.Bottom));
+                                    path.AddArc(new RectangleF(CurrentRectangle.Left, CurrentRectangle.Bottom - ryy * 2.0F, rxx * 2.0F, ryy * 2.0F), 90.0F, 90.0F);
+                                    path.AddLine(new PointF(CurrentRectangle.Left, CurrentRectangle.Bottom - ryy), new PointF(CurrentRectangle.Left, CurrentRectangle.Top + ryy));
+                                    path.AddArc(new RectangleF(CurrentRectangle.Left, CurrentRectangle.Top, rxx * 2.0F, ryy * 2.0F), 180.0F, 90.0F);
                                     path.CloseFigure();
                                 }
 
@@ -519,7 +516,7 @@ namespace Aldevia.LabelPrint.Library
                 //always make the image transparent in the final image
 
                 FinalImage.MakeTransparent(Color.White);
-                FinalImage.SetResolution((float)(int)DPI, (float)(int)DPI);
+                FinalImage.SetResolution((int)DPI, (int)DPI);
 
                 // The print version skips both the substrate and the bleed shading.
                 if (PrintVersion)
@@ -532,7 +529,7 @@ namespace Aldevia.LabelPrint.Library
                     //merge with the substrate and return this for the visualiser / Photoshop wire
 
                     Bitmap FinalWithSub = new Bitmap(FinalImage.Size.Width, FinalImage.Size.Height);
-                    FinalWithSub.SetResolution((float)(int)DPI, (float)(int)DPI);
+                    FinalWithSub.SetResolution((int)DPI, (int)DPI);
 
                     g = Graphics.FromImage(FinalWithSub);
 
@@ -552,7 +549,7 @@ namespace Aldevia.LabelPrint.Library
                 // seen on screen and production images.
                 if (Configuration.BleedArea > 0)
                 {
-                    g = Graphics.FromImage(FinalImage as System.Drawing.Image);
+                    g = Graphics.FromImage(FinalImage);
                     SolidBrush sb = new SolidBrush(Color.FromArgb(150, Color.Silver));
 
                     Region r1 = new Region(new Rectangle(0, 0, FinalImage.Width, FinalImage.Height));

@@ -281,8 +281,7 @@ namespace Aldevia.LabelPrint.Library
                 {
                     try
                     {
-                        var path_info = Path.GetDirectoryName(AuditFilename );
-                        Directory.CreateDirectory(path_info);
+                        Directory.CreateDirectory(Path.GetDirectoryName(AuditFilename ));
                         UpdateAuditLog();
 
                     }
@@ -396,7 +395,7 @@ namespace Aldevia.LabelPrint.Library
             _selectedSize = null;
             _selectedOrientation = Orientation.NA;
             _selectedBorder = null;
-            _selectedImages = null;
+            _selectedImage = null;
             _selectedSubstrate = null;
             _selectedTemplate = null;
 
@@ -415,7 +414,7 @@ namespace Aldevia.LabelPrint.Library
             if (File.Border != null)
                 _selectedBorder = File.Border.Clone();
             if (File.Image != null)
-                _selectedImages = File.Image.Clone();
+                _selectedImage = File.Image.Clone();
             if (File.Template != null)
                 _selectedTemplate = File.Template.Clone();
         }
@@ -431,7 +430,7 @@ namespace Aldevia.LabelPrint.Library
             if (FileLoaded != null)
             {
                 // Load in known job details and write to audit file
-                _jobAudit.JobInformation = new FileObjectBase() { Size = _selectedSize, Orientation = _selectedOrientation, Substrate = _selectedSubstrate, BackgroundColour = _background, Border = _selectedBorder, Image = _selectedImages, Template = _selectedTemplate };
+                _jobAudit.JobInformation = new FileObjectBase() { Size = _selectedSize, Orientation = _selectedOrientation, Substrate = _selectedSubstrate, BackgroundColour = _background, Border = _selectedBorder, Image = _selectedImage, Template = _selectedTemplate };
                 _jobAudit.UpdateAuditLog();
             }
         }
@@ -668,7 +667,7 @@ namespace Aldevia.LabelPrint.Library
         /// <summary>
         /// Picture to print
         /// </summary>
-        private Picture _selectedImages;
+        private Picture _selectedImage;
 
         /// <summary>
         /// Selected substrate for printing on to
@@ -696,7 +695,7 @@ namespace Aldevia.LabelPrint.Library
             _jobAudit = null;
 
             _selectedBorder = null;
-            _selectedImages = null;
+            _selectedImage = null;
             _selectedSize = null;
             _selectedSubstrate = null;
             _selectedTemplate = null;
@@ -733,7 +732,7 @@ namespace Aldevia.LabelPrint.Library
             file.Substrate = _selectedSubstrate;
             file.BackgroundColour = _background;
             file.Border = _selectedBorder;
-            file.Image = _selectedImages;
+            file.Image = _selectedImage;
             file.Template = _selectedTemplate;
             file._previewImage = Preview;
             file.Name = Name;
@@ -746,8 +745,6 @@ namespace Aldevia.LabelPrint.Library
 
             while (Name.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0)
                 Name = Name.Replace(Name[Name.IndexOfAny(Path.GetInvalidFileNameChars())], '_');
-
-            var fname = Name;
 
             // Create directory if it does not already exist
             var path = Path.Combine( Configuration.SaveLocation, Section );
@@ -768,7 +765,7 @@ namespace Aldevia.LabelPrint.Library
             }
 
             // Create file name with sdfe extension and check if it exists and prompt if we need to if we have to overwrite
-            var filename = Path.Combine(path, string.Format("{0}.sdfe", fname ));
+            var filename = Path.Combine(path, string.Format("{0}.sdfe", Name ));
             if( File.Exists(filename) &&
                 KryptonMessageBox.Show(
                             "This file already exists.\r\nDo you want to overwrite this file?",
@@ -814,13 +811,12 @@ namespace Aldevia.LabelPrint.Library
             try
             {
                 FileObject data = null;
-                Dictionary<string, byte[]> sim = null;
+                Dictionary<string, byte[]> keys = null;
                 StreamReader file;
 
                 if (Path.GetExtension(Filename).ToUpper() == ".SDFE")
                 {
-                    var file_data = Misc.LoadEncryptedFile(Filename, out sim);
-                    ms = new MemoryStream(file_data);
+                    ms = new MemoryStream(Misc.LoadEncryptedFile(Filename, out keys));
                     file = new StreamReader(ms);
                 }
                 else

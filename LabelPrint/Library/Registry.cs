@@ -74,9 +74,9 @@ namespace Aldevia.LabelPrint.Library
                     return null;
                 }
             }
-            catch (SecurityException rsEx)
+            catch (SecurityException secEx)
             {
-                throw rsEx;
+                throw secEx;
             }
             catch
             {
@@ -106,9 +106,9 @@ namespace Aldevia.LabelPrint.Library
                 // that into null. Only 1 counts as true, so 0 or 2 both read as false.
                 return (((int)objValue) == 1);
             }
-            catch (SecurityException rsEx)
+            catch (SecurityException secEx)
             {
-                throw rsEx;
+                throw secEx;
             }
             catch
             {
@@ -368,8 +368,7 @@ namespace Aldevia.LabelPrint.Library
                 rk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(LocalKey);
                 // If the key is missing, rk is null and the catch returns null rather than an
                 // empty array.
-                string[] values = rk.GetValueNames();
-                return values;
+                return rk.GetValueNames();
             }
             catch (SecurityException secEx)
             {
@@ -394,8 +393,7 @@ namespace Aldevia.LabelPrint.Library
             {
                 rk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(LocalKey);
                 // Lists only the direct subkey names of Key\Name.
-                string[] values = rk.GetSubKeyNames();
-                return values;
+                return rk.GetSubKeyNames();
             }
             catch (SecurityException secEx)
             {

@@ -63,7 +63,7 @@ namespace Aldevia.LabelPrint.Library
 			this.btnCC.Values.Image = Aldevia.LabelPrint.Resources.bitmapCC;
 			this.btnCL.Values.Image = Aldevia.LabelPrint.Resources.bitmapCL;
 		}
-		private void AlignmentChooser_Load(object sender, EventArgs e)
+		private void TextAlignmentChooser_Load(object sender, EventArgs e)
 		{
 		}
 		private void btnCL_CheckedChanged(object sender, EventArgs e)
@@ -185,7 +185,7 @@ namespace Aldevia.LabelPrint.Library
 			this.DoubleBuffered = true;
 			this.Name = "TextAlignmentChooser";
 			this.Size = new System.Drawing.Size(175, 57);
-			this.Load += new EventHandler(this.AlignmentChooser_Load);
+			this.Load += new EventHandler(this.TextAlignmentChooser_Load);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}

@@ -251,16 +251,16 @@ namespace Aldevia.LabelPrint.Library
 			this.btn270.StateCommon.Back.Color1 = System.Drawing.Color.Transparent;
 			this.btn270.StateCommon.Back.Color2 = System.Drawing.Color.Transparent;
 			this.btn270.StateCommon.Back.GraphicsHint = ComponentFactory.Krypton.Toolkit.PaletteGraphicsHint.None;
-			this.btn270.StateCommon.Border.Color1 = System.Drawing.Color.FromArgb((int)(23), (int)(106), (int)(153));
+			this.btn270.StateCommon.Border.Color1 = System.Drawing.Color.FromArgb(23, 106, 153);
 			this.btn270.StateCommon.Border.DrawBorders = (ComponentFactory.Krypton.Toolkit.PaletteDrawBorders)(((((ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Top | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Bottom) 
 						| ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Left) 
 						| ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Right)));
 			this.btn270.StateCommon.Border.Rounding = 5;
 			this.btn270.StateCommon.Content.Padding = new System.Windows.Forms.Padding(0);
-			this.btn270.StateCommon.Content.ShortText.Color1 = System.Drawing.Color.FromArgb((int)(23), (int)(106), (int)(153));
-			this.btn270.StateCommon.Content.ShortText.Font = (System.Drawing.Font)(new System.Drawing.Font("Microsoft Sans Serif", (float)(14.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0))));
+			this.btn270.StateCommon.Content.ShortText.Color1 = System.Drawing.Color.FromArgb(23, 106, 153);
+			this.btn270.StateCommon.Content.ShortText.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.btn270.StateCommon.Content.ShortText.Hint = ComponentFactory.Krypton.Toolkit.PaletteTextHint.Inherit;
-			this.btn270.TabIndex = (int)(24);
+			this.btn270.TabIndex = 24;
 			this.btn270.UseMnemonic = false;
 			this.btn270.Values.Text = "";
 			this.btn270.CheckedChanged += new System.EventHandler(this.btn270_CheckedChanged);
@@ -275,16 +275,16 @@ namespace Aldevia.LabelPrint.Library
 			this.btn180.StateCommon.Back.Color1 = System.Drawing.Color.Transparent;
 			this.btn180.StateCommon.Back.Color2 = System.Drawing.Color.Transparent;
 			this.btn180.StateCommon.Back.GraphicsHint = ComponentFactory.Krypton.Toolkit.PaletteGraphicsHint.None;
-			this.btn180.StateCommon.Border.Color1 = System.Drawing.Color.FromArgb((int)(23), (int)(106), (int)(153));
+			this.btn180.StateCommon.Border.Color1 = System.Drawing.Color.FromArgb(23, 106, 153);
 			this.btn180.StateCommon.Border.DrawBorders = (ComponentFactory.Krypton.Toolkit.PaletteDrawBorders)(((((ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Top | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Bottom) 
 						| ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Left) 
 						| ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Right)));
 			this.btn180.StateCommon.Border.Rounding = 5;
 			this.btn180.StateCommon.Content.Padding = new System.Windows.Forms.Padding(0);
-			this.btn180.StateCommon.Content.ShortText.Color1 = System.Drawing.Color.FromArgb((int)(23), (int)(106), (int)(153));
-			this.btn180.StateCommon.Content.ShortText.Font = (System.Drawing.Font)(new System.Drawing.Font("Microsoft Sans Serif", (float)(14.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0))));
+			this.btn180.StateCommon.Content.ShortText.Color1 = System.Drawing.Color.FromArgb(23, 106, 153);
+			this.btn180.StateCommon.Content.ShortText.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.btn180.StateCommon.Content.ShortText.Hint = ComponentFactory.Krypton.Toolkit.PaletteTextHint.Inherit;
-			this.btn180.TabIndex = (int)(23);
+			this.btn180.TabIndex = 23;
 			this.btn180.UseMnemonic = false;
 			this.btn180.Values.Text = "";
 			this.btn180.CheckedChanged += new System.EventHandler(this.btn180_CheckedChanged);
@@ -299,16 +299,16 @@ namespace Aldevia.LabelPrint.Library
 			this.btn90.StateCommon.Back.Color1 = System.Drawing.Color.Transparent;
 			this.btn90.StateCommon.Back.Color2 = System.Drawing.Color.Transparent;
 			this.btn90.StateCommon.Back.GraphicsHint = ComponentFactory.Krypton.Toolkit.PaletteGraphicsHint.None;
-			this.btn90.StateCommon.Border.Color1 = System.Drawing.Color.FromArgb((int)(23), (int)(106), (int)(153));
+			this.btn90.StateCommon.Border.Color1 = System.Drawing.Color.FromArgb(23, 106, 153);
 			this.btn90.StateCommon.Border.DrawBorders = (ComponentFactory.Krypton.Toolkit.PaletteDrawBorders)(((((ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Top | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Bottom) 
 						| ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Left) 
 						| ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Right)));
 			this.btn90.StateCommon.Border.Rounding = 5;
 			this.btn90.StateCommon.Content.Padding = new System.Windows.Forms.Padding(0);
-			this.btn90.StateCommon.Content.ShortText.Color1 = System.Drawing.Color.FromArgb((int)(23), (int)(106), (int)(153));
-			this.btn90.StateCommon.Content.ShortText.Font = (System.Drawing.Font)(new System.Drawing.Font("Microsoft Sans Serif", (float)(14.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0))));
+			this.btn90.StateCommon.Content.ShortText.Color1 = System.Drawing.Color.FromArgb(23, 106, 153);
+			this.btn90.StateCommon.Content.ShortText.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.btn90.StateCommon.Content.ShortText.Hint = ComponentFactory.Krypton.Toolkit.PaletteTextHint.Inherit;
-			this.btn90.TabIndex = (int)(22);
+			this.btn90.TabIndex = 22;
 			this.btn90.UseMnemonic = false;
 			this.btn90.Values.Text = "";
 			this.btn90.CheckedChanged += new System.EventHandler(this.btn90_CheckedChanged);
@@ -323,16 +323,16 @@ namespace Aldevia.LabelPrint.Library
 			this.btn0.StateCommon.Back.Color1 = System.Drawing.Color.Transparent;
 			this.btn0.StateCommon.Back.Color2 = System.Drawing.Color.Transparent;
 			this.btn0.StateCommon.Back.GraphicsHint = ComponentFactory.Krypton.Toolkit.PaletteGraphicsHint.None;
-			this.btn0.StateCommon.Border.Color1 = System.Drawing.Color.FromArgb((int)(23), (int)(106), (int)(153));
+			this.btn0.StateCommon.Border.Color1 = System.Drawing.Color.FromArgb(23, 106, 153);
 			this.btn0.StateCommon.Border.DrawBorders = (ComponentFactory.Krypton.Toolkit.PaletteDrawBorders)(((((ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Top | ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Bottom) 
 						| ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Left) 
 						| ComponentFactory.Krypton.Toolkit.PaletteDrawBorders.Right)));
 			this.btn0.StateCommon.Border.Rounding = 5;
 			this.btn0.StateCommon.Content.Padding = new System.Windows.Forms.Padding(0);
-			this.btn0.StateCommon.Content.ShortText.Color1 = System.Drawing.Color.FromArgb((int)(23), (int)(106), (int)(153));
-			this.btn0.StateCommon.Content.ShortText.Font = (System.Drawing.Font)(new System.Drawing.Font("Microsoft Sans Serif", (float)(14.25F), System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0))));
+			this.btn0.StateCommon.Content.ShortText.Color1 = System.Drawing.Color.FromArgb(23, 106, 153);
+			this.btn0.StateCommon.Content.ShortText.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.btn0.StateCommon.Content.ShortText.Hint = ComponentFactory.Krypton.Toolkit.PaletteTextHint.Inherit;
-			this.btn0.TabIndex = (int)(21);
+			this.btn0.TabIndex = 21;
 			this.btn0.UseMnemonic = false;
 			this.btn0.Values.Text = "";
 			this.btn0.CheckedChanged += new System.EventHandler(this.btn0_CheckedChanged);

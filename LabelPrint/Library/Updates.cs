@@ -58,16 +58,16 @@ namespace Aldevia.LabelPrint.Library
         /// <returns></returns>
         public static string[] GetLibraryImageSections()
         {
-            string[] image1 = Updates.GetLibraryEntry("IMG-");
-            if (image1 == null)
+            string[] images = Updates.GetLibraryEntry("IMG-");
+            if (images == null)
                 return null;
 
-            List<string> sections1 = new List<string>();
+            List<string> sections = new List<string>();
             // The section is the name of the folder holding each image, e.g.
             // "C:\Lib\U1\Arrows\IMG-up.png" gives "Arrows"; Distinct keeps one entry per section
             // when several images share a folder.
-            sections1.AddRange(image1.Select(x => Path.GetFileName(Path.GetDirectoryName(x))));
-            return sections1.Distinct().ToArray();
+            sections.AddRange(images.Select(x => Path.GetFileName(Path.GetDirectoryName(x))));
+            return sections.Distinct().ToArray();
         }
         /// <summary>
         /// Return the list of images within the provided section installed within the library
@@ -76,15 +76,15 @@ namespace Aldevia.LabelPrint.Library
         /// <returns></returns>
         public static string[] GetLibrarySectionImages(string Section)
         {
-            string[] image1 = Updates.GetLibraryEntry("IMG-");
-            if (image1 == null)
+            string[] images = Updates.GetLibraryEntry("IMG-");
+            if (images == null)
                 return null;
 
-            List<string> sections1 = new List<string>();
+            List<string> sectionImages = new List<string>();
             // The section name is compared with its exact case, and full paths are returned rather
             // than bare file names.
-            sections1.AddRange(image1.Where(x => Section == Path.GetFileName(Path.GetDirectoryName(x))));
-            return sections1.Distinct().ToArray();
+            sectionImages.AddRange(images.Where(x => Section == Path.GetFileName(Path.GetDirectoryName(x))));
+            return sectionImages.Distinct().ToArray();
         }
         /// <summary>
         /// Returns all items within a section of the update file span, for example SZ- returns the size files
@@ -93,30 +93,30 @@ namespace Aldevia.LabelPrint.Library
         /// <returns></returns>
         private static string[] GetLibraryEntry(string Prefix)
         {
-            List<string> package = new List<string>();
+            List<string> entries = new List<string>();
 
             // Each subkey under "Updates" is one recorded update.
-            string[] result = Registry.GetKeys("", "Updates");
+            string[] subkeys = Registry.GetKeys("", "Updates");
             // Null means the "Updates" key could not be read; once it is read, a prefix with no
             // matches gives an empty array, so callers must handle both.
-            if (result == null)
+            if (subkeys == null)
                 return null;
 
-            foreach (string subkey in result)
+            foreach (string subkey in subkeys)
             {
-                string ObjectDatabase = string.Format("Updates\\{0}", subkey);
-                string[] file = Registry.GetValues("", ObjectDatabase);
-                if (file != null)
+                string updateKey = string.Format("Updates\\{0}", subkey);
+                string[] valueNames = Registry.GetValues("", updateKey);
+                if (valueNames != null)
                 {
                     // Only values whose names begin with "File " hold installed paths; any other
                     // values on the key are ignored.
-                    if (file.Count(x => x.StartsWith("File ")) > 0)
+                    if (valueNames.Count(x => x.StartsWith("File ")) > 0)
                     { //are files within the registry entry?
-                        foreach (string t in file)
+                        foreach (string valueName in valueNames)
                         {
-                            if (t.StartsWith("File "))
+                            if (valueName.StartsWith("File "))
                             {
-                                string name = Registry.GetStringValue("", string.Format("{0}\\{1}", ObjectDatabase, t));
+                                string name = Registry.GetStringValue("", string.Format("{0}\\{1}", updateKey, valueName));
                                 // An entry matches when its file name starts with the prefix and
                                 // it sits below a "\<subkey>\" folder named after its own update
                                 // key, directly or in a section folder, e.g. "...\U1\SZ-A4.xml"
@@ -125,7 +125,7 @@ namespace Aldevia.LabelPrint.Library
                                 // by the system.
                                 if (name.Replace('/', '\\').IndexOf(string.Format("\\{0}\\", subkey), StringComparison.OrdinalIgnoreCase) >= 0 && Path.GetFileName(name.Replace('\\', '/')).StartsWith(Prefix, StringComparison.OrdinalIgnoreCase))
                                 {
-                                    package.Add(name);
+                                    entries.Add(name);
                                 }
                             }
                         }
@@ -133,7 +133,7 @@ namespace Aldevia.LabelPrint.Library
                 }
             }
 
-            return package.ToArray();
+            return entries.ToArray();
         }
     }
 }
