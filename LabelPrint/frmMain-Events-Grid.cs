@@ -343,7 +343,7 @@ namespace Aldevia.LabelPrint {
                         ComponentFactory.Krypton.Toolkit.KryptonCheckButton NewButton = new ComponentFactory.Krypton.Toolkit.KryptonCheckButton();
                         // The 150x150 thumbnail inside a 160x180 button leaves room at the bottom
                         // for the file name, which is aligned Far.
-                        NewButton.Values.Image = (System.Drawing.Image)Library.Image.ImageResize(NewImage.Bitmap, 150, 150, false);
+                        NewButton.Values.Image = Library.Image.ImageResize(NewImage.Bitmap, 150, 150, false);
                         NewButton.ButtonStyle = ComponentFactory.Krypton.Toolkit.ButtonStyle.InputControl;
                         NewButton.Name = F;
                         NewButton.UseMnemonic = false;
@@ -372,7 +372,7 @@ namespace Aldevia.LabelPrint {
                         // FileCount counts only image files but is divided by the length of the
                         // whole file list, so folders with other files report a lower percentage.
                         // Example: the 3rd image of 10 files shows 20.
-                        frmStatus.SetInformation(Aldevia.LabelPrint.Resources.stringLoadingImages, (int)((double)FileCount++ / (double)Files.Length * 100));
+                        frmStatus.SetInformation(Aldevia.LabelPrint.Resources.stringLoadingImages, (int)((double)FileCount++ / Files.Length * 100));
 
                         NewButton.CheckedChanged += new EventHandler(imageSelection_CheckedChanged);
                         // Buttons are added in batches of six, with a refresh after each batch, so
@@ -613,7 +613,7 @@ namespace Aldevia.LabelPrint {
 
         private void btnMoveUp_MouseDown(object sender, MouseEventArgs e) {
             _buttonMoving = true;
-            _moveUpDown = MoveTimerAction.MoveUp;
+            _moveAction = MoveTimerAction.MoveUp;
             tmrMove.Interval = 250;
             tmrMove.Start();
             PlayClick();
@@ -622,7 +622,7 @@ namespace Aldevia.LabelPrint {
         /// <summary>
         /// First tick fires after the 250 ms hold delay set on MouseDown, then the interval drops
         /// to 2 so holding a button repeats almost continuously. Each tick applies one step of the
-        /// action stored in _moveUpDown.
+        /// action stored in _moveAction.
         /// </summary>
         private void tmrMove_Tick(object sender, EventArgs e) {
             if(!this.ProcessTextChangeEvents) {
@@ -635,7 +635,7 @@ namespace Aldevia.LabelPrint {
             }
 
             bool Handled = false;
-            switch(_moveUpDown) {
+            switch(_moveAction) {
                 case MoveTimerAction.MoveUp:
                     Handled = _activeElement.MoveUp();
                     break;
@@ -725,7 +725,7 @@ namespace Aldevia.LabelPrint {
         #region Move Down
         private void btnMoveDown_MouseDown(object sender, MouseEventArgs e) {
             _buttonMoving = true;
-            _moveUpDown = MoveTimerAction.MoveDown;
+            _moveAction = MoveTimerAction.MoveDown;
             tmrMove.Interval = 250;
             tmrMove.Start();
             PlayClick();
@@ -747,7 +747,7 @@ namespace Aldevia.LabelPrint {
         #region Move Left
         private void btnMoveLeft_MouseDown(object sender, MouseEventArgs e) {
             _buttonMoving = true;
-            _moveUpDown = MoveTimerAction.MoveLeft;
+            _moveAction = MoveTimerAction.MoveLeft;
             tmrMove.Interval = 250;
             tmrMove.Start();
             PlayClick();
@@ -768,7 +768,7 @@ namespace Aldevia.LabelPrint {
         #endregion
         private void btnMoveRight_MouseDown(object sender, MouseEventArgs e) {
             _buttonMoving = true;
-            _moveUpDown = MoveTimerAction.MoveRight;
+            _moveAction = MoveTimerAction.MoveRight;
             tmrMove.Interval = 250;
             tmrMove.Start();
             PlayClick();
@@ -790,7 +790,7 @@ namespace Aldevia.LabelPrint {
         #region Increasing and Decreasing Elements
         private void btnIncreaseVertical_MouseDown(object sender, MouseEventArgs e) {
             _buttonMoving = true;
-            _moveUpDown = MoveTimerAction.IncreaseMatrixVertical;
+            _moveAction = MoveTimerAction.IncreaseMatrixVertical;
             tmrMove.Interval = 250;
             tmrMove.Start();
             PlayClick();
@@ -811,7 +811,7 @@ namespace Aldevia.LabelPrint {
 
         private void btnDecreaseVertical_MouseDown(object sender, MouseEventArgs e) {
             _buttonMoving = true;
-            _moveUpDown = MoveTimerAction.DecreaseMatrixVertical;
+            _moveAction = MoveTimerAction.DecreaseMatrixVertical;
             tmrMove.Interval = 250;
             tmrMove.Start();
             PlayClick();
@@ -832,7 +832,7 @@ namespace Aldevia.LabelPrint {
 
         private void btnIncreaseHorizontal_MouseDown(object sender, MouseEventArgs e) {
             _buttonMoving = true;
-            _moveUpDown = MoveTimerAction.IncreaseMatrixHorizontal;
+            _moveAction = MoveTimerAction.IncreaseMatrixHorizontal;
             tmrMove.Interval = 250;
             tmrMove.Start();
             PlayClick();
@@ -853,7 +853,7 @@ namespace Aldevia.LabelPrint {
 
         private void btnDecreaseHorizontal_MouseDown(object sender, MouseEventArgs e) {
             _buttonMoving = true;
-            _moveUpDown = MoveTimerAction.DecreaseMatrixHorizontal;
+            _moveAction = MoveTimerAction.DecreaseMatrixHorizontal;
             tmrMove.Interval = 250;
             tmrMove.Start();
             PlayClick();

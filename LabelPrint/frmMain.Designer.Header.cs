@@ -169,7 +169,7 @@ namespace Aldevia.LabelPrint
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Label Print";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.frmMain_Load);
             this.SizeChanged += new System.EventHandler(this.frmMain_SizeChanged);
             this.Resize += new System.EventHandler(this.frmMain_Resize);
             this.pnlPageReference.ResumeLayout(false);

@@ -234,13 +234,13 @@ namespace Aldevia.LabelPrint
             // The printer is read before the dialog so the message appears only when the default
             // printer has changed.
             string printer = Configuration.DefaultPrinter;
-            List<Data.Size> ls = new List<Data.Size>();
+            List<Data.Size> sizes = new List<Data.Size>();
             foreach (KryptonCheckButton b in _sizeButtons)
             {
-                ls.Add((Data.Size)b.Tag);
+                sizes.Add((Data.Size)b.Tag);
             }
 
-            Printers p = new Printers(ls.ToArray());
+            Printers p = new Printers(sizes.ToArray());
             p.ShowDialog();
 
             // If we changed, then display a message
@@ -380,11 +380,11 @@ namespace Aldevia.LabelPrint
             {
                 // The 10 px taken off leaves a 5 px margin on each side, and the image is then
                 // centred in the panel.
-                System.Drawing.Image flip = Library.Image.ImageResize(_mainImage, pnlStepElementRight.ClientSize.Width - 10, pnlStepElementRight.ClientSize.Height - 10, false);
-                imgPreview.SetBounds((pnlStepElementRight.ClientSize.Width - flip.Width) / 2, (pnlStepElementRight.ClientSize.Height - flip.Height) / 2, flip.Width, flip.Height);
+                System.Drawing.Image resized = Library.Image.ImageResize(_mainImage, pnlStepElementRight.ClientSize.Width - 10, pnlStepElementRight.ClientSize.Height - 10, false);
+                imgPreview.SetBounds((pnlStepElementRight.ClientSize.Width - resized.Width) / 2, (pnlStepElementRight.ClientSize.Height - resized.Height) / 2, resized.Width, resized.Height);
                 
                 if (imgPreview.Image != null) imgPreview.Image.Dispose();
-                imgPreview.Image = flip;
+                imgPreview.Image = resized;
                 imgPreview.Visible = pnlStepElementRight.Visible;
             }
         }
@@ -583,7 +583,7 @@ namespace Aldevia.LabelPrint
             if (!_buttonMoving)
             {
                 // The user typed in value, so lets update the element (unless this is a programatic update)
-                _moveUpDown = MoveTimerAction.Text;
+                _moveAction = MoveTimerAction.Text;
                 tmrMove_Tick(null, null);
             }
         }
@@ -593,7 +593,7 @@ namespace Aldevia.LabelPrint
             if (!_buttonMoving)
             {
                 // The user typed in value, so lets update the element (unless this is a programatic update)
-                _moveUpDown = MoveTimerAction.Text;
+                _moveAction = MoveTimerAction.Text;
                 tmrMove_Tick(null, null);
             }
         }

@@ -99,11 +99,11 @@ namespace Aldevia.LabelPrint
 					{
 						// Draw to the screen image.
 
-						float left = (float)(_currentJob.Size.FirstLabelLeft + ((horizontalIncrement + _currentJob.Size.HorizontalGap) * printAcross)) - offsetLeft.Millimeters - (float)_horizontalAdjustment;
+						float left = (float)(_currentJob.Size.FirstLabelLeft + ((horizontalIncrement + _currentJob.Size.HorizontalGap) * printAcross)) - offsetLeft.Millimeters - _horizontalAdjustment;
 						// The manual adjustments are subtracted after the printable-area offset,
 						// so a positive adjustment moves every label up or left by that many
 						// millimetres.
-						float top = (float)(_currentJob.Size.FirstLabelTop + ((verticalIncrement + _currentJob.Size.VerticalGap) * printDown)) - offsetTop.Millimeters - (float)_verticalAdjustment;
+						float top = (float)(_currentJob.Size.FirstLabelTop + ((verticalIncrement + _currentJob.Size.VerticalGap) * printDown)) - offsetTop.Millimeters - _verticalAdjustment;
 
 						// The image is stretched past the label edge by BleedArea on every side,
 						// so a 1 mm bleed on a 50 x 30 label draws 52 x 32 mm. Printer
@@ -246,11 +246,11 @@ namespace Aldevia.LabelPrint
 
 					foreach (KryptonCheckButton templateButton in _templateButtons)
 					{
-						var template2 = templateButton.Tag as Data.Template;
+						var buttonTemplate = templateButton.Tag as Data.Template;
 
 						// Values typed for an earlier job are cleared from the shared template
 						// objects before the new job loads.
-						template2.ClearElementValues();
+						buttonTemplate.ClearElementValues();
 					}
             
 					// Load XML File and setup UI
@@ -310,8 +310,7 @@ namespace Aldevia.LabelPrint
 					}
 
 					// A null SelectedFile gives a null name rather than an exception.
-					var filename = template.SelectedFile == null ? null : template.SelectedFile.Name;
-					_currentJob.StartJob(filename);
+					_currentJob.StartJob(template.SelectedFile == null ? null : template.SelectedFile.Name);
             
 					// Update UI for progress
 
@@ -345,9 +344,9 @@ namespace Aldevia.LabelPrint
 
 			// Template Chooser.
       
-			Load template = new Load();
+			Load loadForm = new Load();
 
-			if (template.ShowDialog() == DialogResult.OK)
+			if (loadForm.ShowDialog() == DialogResult.OK)
 			{
 				try
 				{
@@ -361,16 +360,16 @@ namespace Aldevia.LabelPrint
 
 						foreach (KryptonCheckButton templateButton in _templateButtons)
 						{
-							Data.Template template2 = templateButton.Tag as Data.Template;
+							Data.Template buttonTemplate = templateButton.Tag as Data.Template;
 
-							template2.ClearElementValues();
+							buttonTemplate.ClearElementValues();
 						}
             
 						// Load XML File and setup UI
 
 						try
 						{
-							_currentJob = new Job(template.SelectedFile);
+							_currentJob = new Job(loadForm.SelectedFile);
 						}
 						catch (Exception err)
 						{
@@ -416,7 +415,7 @@ namespace Aldevia.LabelPrint
 							_orientationSelected = false;
 						}
 
-						_currentJob.StartJob(template.SelectedFile == null ? null : template.SelectedFile.Name);
+						_currentJob.StartJob(loadForm.SelectedFile == null ? null : loadForm.SelectedFile.Name);
             
 						// Update UI for progress
 
@@ -702,7 +701,7 @@ namespace Aldevia.LabelPrint
 			// This runs for every text change, including the Plus and Minus buttons, and it needs
 			// an active element. Text that is not a whole number, such as a pasted word, counts as 1.
 			int size;
-			_activeElement.CurrentFont.Size = (float)(int.TryParse(txtFontSize.Text, out size) ? size : 1);
+			_activeElement.CurrentFont.Size = int.TryParse(txtFontSize.Text, out size) ? size : 1;
 
 			_currentJob.UpdateAudit();
 
@@ -798,17 +797,17 @@ namespace Aldevia.LabelPrint
 			PlayClick();
 
 			// Shut down the color palette.
-			if (_textElementChooser != null)
+			if (_textColourChooser != null)
 			{
-				_textElementChooser.Visible = false;
+				_textColourChooser.Visible = false;
 
-				if (_textElementChooser != null)
+				if (_textColourChooser != null)
 				{
-					Controls.Remove(_textElementChooser);
+					Controls.Remove(_textColourChooser);
 
-					_textElementChooser.Dispose();
+					_textColourChooser.Dispose();
 
-					_textElementChooser = null;
+					_textColourChooser = null;
 				}
 			}
 
@@ -860,24 +859,24 @@ namespace Aldevia.LabelPrint
 		{
 			PlayClick();
 
-			if (_textElementChooser != null)
+			if (_textColourChooser != null)
 			{
-				btnColourDropdown.Tag = _textElementChooser.SelectedColor;
+				btnColourDropdown.Tag = _textColourChooser.SelectedColor;
 
-				_activeElement.CurrentColour = _textElementChooser.SelectedColor;
+				_activeElement.CurrentColour = _textColourChooser.SelectedColor;
 
 				GeneratePreviewImage();
 
 				// Shut down the color palette.
-				_textElementChooser.Visible = false;
+				_textColourChooser.Visible = false;
 
-				if (_textElementChooser != null)
+				if (_textColourChooser != null)
 				{
-					Controls.Remove(_textElementChooser);
+					Controls.Remove(_textColourChooser);
 
-					_textElementChooser.Dispose();
+					_textColourChooser.Dispose();
 
-					_textElementChooser = null;
+					_textColourChooser = null;
 				}
 			}
 		}
@@ -889,15 +888,15 @@ namespace Aldevia.LabelPrint
 		/// <param name="e"></param>
 		private void plate_LostFocus(object sender, EventArgs e)
 		{
-			if (_textElementChooser != null)
+			if (_textColourChooser != null)
 			{
-				_textElementChooser.Visible = false;
+				_textColourChooser.Visible = false;
 
-				Controls.Remove(_textElementChooser);
+				Controls.Remove(_textColourChooser);
 
-				_textElementChooser.Dispose();
+				_textColourChooser.Dispose();
 
-				_textElementChooser = null;
+				_textColourChooser = null;
 			}
 		}
 

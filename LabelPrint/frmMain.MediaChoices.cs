@@ -37,11 +37,11 @@ namespace Aldevia.LabelPrint
             }
 
             // A null result from the library just means only local files are used.
-            var query = Updates.GetLibrarySubstrates();
+            var librarySubstrates = Updates.GetLibrarySubstrates();
 
-            if (query != null)
+            if (librarySubstrates != null)
             {
-                data.AddRange(query);
+                data.AddRange(librarySubstrates);
             }
 
             // A path found both in the local folder and in the update library is loaded only once.

@@ -27,7 +27,7 @@ namespace Aldevia.LabelPrint
 {
 	public partial class frmMain : Form
 	{
-		private void Form1_Load(object sender, EventArgs e)
+		private void frmMain_Load(object sender, EventArgs e)
 		{
 			Visible = false;
 			Status frmLoading = new Status();
@@ -279,28 +279,28 @@ namespace Aldevia.LabelPrint
 					bool isSquare = _currentJob.Size.Width == _currentJob.Size.Height;
 					if (isSquare)
 						_currentJob.Orientation = LabelPrint.Library.Orientation.Square;
-					int portrateOffset = -1, landscapeOffset = -1;
+					int landscapeOffset = -1, portraitOffset = -1;
 					// The scan only runs for non-square sizes and finds the first template of each
-					// orientation whose size matches exactly. portrateOffset records the first
-					// Landscape template and landscapeOffset the first Portrait one.
+					// orientation whose size matches exactly. landscapeOffset records the first
+					// Landscape template and portraitOffset the first Portrait one.
 					for (int i = 0; i < _templateButtons.Count && !isSquare; i++)
 					{
 						Template t = _templateButtons[i].Tag as Template;
 						if (t.TemplateSize.Width == _currentJob.Size.Width && t.TemplateSize.Height == _currentJob.Size.Height)
 						{
-							if (t.Orientation == LabelPrint.Library.Orientation.Landscape && portrateOffset < 0)
-								portrateOffset = i;
-							if (t.Orientation == LabelPrint.Library.Orientation.Portrait && landscapeOffset < 0)
+							if (t.Orientation == LabelPrint.Library.Orientation.Landscape && landscapeOffset < 0)
 								landscapeOffset = i;
+							if (t.Orientation == LabelPrint.Library.Orientation.Portrait && portraitOffset < 0)
+								portraitOffset = i;
 						}
 					}
 					if (!isSquare)
 					{
-						if (landscapeOffset < 0 || portrateOffset < 0)
+						if (portraitOffset < 0 || landscapeOffset < 0)
 						{
 							// With no matching template in either orientation the wizard stays on
 							// Size.
-							if (landscapeOffset < 0 && portrateOffset < 0)
+							if (portraitOffset < 0 && landscapeOffset < 0)
 							{
 								KryptonMessageBox.Show(Resources.stringUnableToFindTemplates, Resources.stringApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 								return;
@@ -310,7 +310,7 @@ namespace Aldevia.LabelPrint
 							// orientation of the template that was found.
 							isSquare = true;
 							_orientationSelected = false;
-							_currentJob.Orientation = portrateOffset >= 0 ? ((Template)_templateButtons[portrateOffset].Tag).Orientation : ((Template)_templateButtons[landscapeOffset].Tag).Orientation;
+							_currentJob.Orientation = landscapeOffset >= 0 ? ((Template)_templateButtons[landscapeOffset].Tag).Orientation : ((Template)_templateButtons[portraitOffset].Tag).Orientation;
 						}
 					}
 					SetupStep(isSquare ? Library.Steps.Border : Library.Steps.Orientation);
@@ -540,24 +540,24 @@ namespace Aldevia.LabelPrint
 				return;
 			// Only one colour plate is open at a time. A second click while one exists does
 			// nothing.
-			if (_textElementChooser != null)
+			if (_textColourChooser != null)
 				return;
 			PlayClick();
-			_textElementChooser = new LabelPrint.Library.Office2007ColorPlate();
-			_textElementChooser.Location = ScreenAdjust(grpText.PointToScreen(new Point(btnColourDropdown.Left, btnColourDropdown.Bottom + 2)));
-			_textElementChooser.Name = "_TextColourChoice";
-			_textElementChooser.SelectedColor = (Color)btnColourDropdown.Tag;
-			_textElementChooser.TabIndex = 19;
-			_textElementChooser.SelectedColorChanged += new EventHandler(plate_SelectedColorChanged);
-			_textElementChooser.ColorPaletteSelected += new LabelPrint.Library.Office2007ColorPlate.ColorPaletteSelectedHandler(plate_ColorPaletteSelected);
-			_textElementChooser.Visible = true;
-			Controls.Add(_textElementChooser);
-			_textElementChooser.BringToFront();
-			_textElementChooser.Focus();
+			_textColourChooser = new LabelPrint.Library.Office2007ColorPlate();
+			_textColourChooser.Location = ScreenAdjust(grpText.PointToScreen(new Point(btnColourDropdown.Left, btnColourDropdown.Bottom + 2)));
+			_textColourChooser.Name = "_TextColourChoice";
+			_textColourChooser.SelectedColor = (Color)btnColourDropdown.Tag;
+			_textColourChooser.TabIndex = 19;
+			_textColourChooser.SelectedColorChanged += new EventHandler(plate_SelectedColorChanged);
+			_textColourChooser.ColorPaletteSelected += new LabelPrint.Library.Office2007ColorPlate.ColorPaletteSelectedHandler(plate_ColorPaletteSelected);
+			_textColourChooser.Visible = true;
+			Controls.Add(_textColourChooser);
+			_textColourChooser.BringToFront();
+			_textColourChooser.Focus();
 			// The plate is moved up by however far it runs past the bottom of the client area.
-			if (_textElementChooser.Bottom > ClientSize.Height)
-				_textElementChooser.Top -= _textElementChooser.Bottom - ClientSize.Height;
-			_textElementChooser.LostFocus += new EventHandler(plate_LostFocus);
+			if (_textColourChooser.Bottom > ClientSize.Height)
+				_textColourChooser.Top -= _textColourChooser.Bottom - ClientSize.Height;
+			_textColourChooser.LostFocus += new EventHandler(plate_LostFocus);
 		}
 
 		private void txtColour_Enter(object sender, EventArgs e)
@@ -581,7 +581,6 @@ namespace Aldevia.LabelPrint
 
 		private bool PanelSelected(int x, int y)
 		{
-			bool sel;
 			if (!pnlPrinterPanels.Visible)
 				return true;
 			foreach (Control c in pnlPrinterPanels.Controls)
@@ -590,8 +589,7 @@ namespace Aldevia.LabelPrint
 				// Panel checkboxes are found by the name pattern check_x_y.
 				if (chk.Name == string.Format("check_{0}_{1}", x, y))
 				{
-					sel = chk.Checked;
-					return sel;
+					return chk.Checked;
 				}
 			}
 			return false;
@@ -640,28 +638,28 @@ namespace Aldevia.LabelPrint
 					printDoc.DefaultPageSettings.PaperSource = _currentJob.Size.PrinterSource;
 					printDoc.DefaultPageSettings.PaperSize = _currentJob.Size.PaperSize;
 					bool found = false;
-					int realOffset = -1, calcOffset = -1;
-					int maxcalc = 0;
-					// found is never set, so every resolution is scanned. realOffset ends as the
-					// last High entry. calcOffset ends as the Custom entry with the largest X, and
+					int highOffset = -1, customOffset = -1;
+					int maxCustomX = 0;
+					// found is never set, so every resolution is scanned. highOffset ends as the
+					// last High entry. customOffset ends as the Custom entry with the largest X, and
 					// the last of any ties.
 					for (int i = 0; i < printDoc.PrinterSettings.PrinterResolutions.Count && !found; i++)
 						if (printDoc.PrinterSettings.PrinterResolutions[i].Kind == PrinterResolutionKind.High)
-							realOffset = i;
+							highOffset = i;
 						else if (printDoc.PrinterSettings.PrinterResolutions[i].Kind == PrinterResolutionKind.Custom)
 						{
-							if (printDoc.PrinterSettings.PrinterResolutions[i].X >= maxcalc)
+							if (printDoc.PrinterSettings.PrinterResolutions[i].X >= maxCustomX)
 							{
-								maxcalc = printDoc.PrinterSettings.PrinterResolutions[i].X;
-								calcOffset = i;
+								maxCustomX = printDoc.PrinterSettings.PrinterResolutions[i].X;
+								customOffset = i;
 							}
 						}
 					try
 					{
 						// A Custom resolution of 1200 or more is used as it is. Otherwise a
 						// 2400x2400 High resolution is asked for.
-						if (maxcalc >= 1200)
-							printDoc.DefaultPageSettings.PrinterResolution = printDoc.PrinterSettings.PrinterResolutions[calcOffset];
+						if (maxCustomX >= 1200)
+							printDoc.DefaultPageSettings.PrinterResolution = printDoc.PrinterSettings.PrinterResolutions[customOffset];
 						else
 						{
 							System.Drawing.Printing.PrinterResolution toUse = new PrinterResolution();
@@ -675,7 +673,7 @@ namespace Aldevia.LabelPrint
 					{
 						// If setting the resolution throws, the best Custom entry is used, or else
 						// the last High one.
-						printDoc.PrinterSettings.DefaultPageSettings.PrinterResolution = printDoc.DefaultPageSettings.PrinterResolution = printDoc.PrinterSettings.PrinterResolutions[calcOffset >= 0 ? calcOffset : realOffset];
+						printDoc.PrinterSettings.DefaultPageSettings.PrinterResolution = printDoc.DefaultPageSettings.PrinterResolution = printDoc.PrinterSettings.PrinterResolutions[customOffset >= 0 ? customOffset : highOffset];
 					}
 					// Margins equal the hard margins: X for left and right, Y for top and bottom.
 					printDoc.DefaultPageSettings.Margins = new Margins((int)printDoc.DefaultPageSettings.HardMarginX, (int)printDoc.DefaultPageSettings.HardMarginX, (int)printDoc.DefaultPageSettings.HardMarginY, (int)printDoc.DefaultPageSettings.HardMarginY);

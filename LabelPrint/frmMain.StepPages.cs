@@ -226,7 +226,7 @@ namespace Aldevia.LabelPrint
 		{
 			// Calculate the internal page template dimensions; the previous image is released.
 			if (_productionImage != null) _productionImage.Dispose();
-			_productionImage = Library.Image.GenerateMainImage(300, _currentJob, null, true, false, false);
+			_productionImage = Library.Image.GenerateMainImage(Library.Image.DPIPrint, _currentJob, null, true, false, false);
 			if (_productionImage == null)
 			{
 				KryptonMessageBox.Show(Resources.stringPreviewError, Resources.stringApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -415,9 +415,8 @@ namespace Aldevia.LabelPrint
 				var size = (Size)control.Tag;
 				// A size is shown only when its media type is enabled and, if it lists substrates,
 				// one of them matches the job's substrate; a null list allows every substrate.
-				bool newVisible = Configuration.IncludeMedia(size.MediaType) &&
+				control.Visible = Configuration.IncludeMedia(size.MediaType) &&
 								(size.Substrates == null || size.Substrates.Count(x => x == _currentJob.Substrate.Name) > 0);
-				control.Visible = newVisible;
 			}
 
 			// Decide on the sections to include

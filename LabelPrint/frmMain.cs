@@ -24,7 +24,7 @@ namespace Aldevia.LabelPrint
         private Boolean _smallButtons = false;
 
         private Job _currentJob;
-        private Office2007ColorPlate _textElementChooser, _backgroundChooser;
+        private Office2007ColorPlate _textColourChooser, _backgroundChooser;
         private TextRotationChooser _rotationChooser;
         private TextAlignmentChooser _alignmentChooser;
         private bool _scrollInProgress = false; 
@@ -34,7 +34,7 @@ namespace Aldevia.LabelPrint
         
         private bool _buttonMoving = false;
         private int _scrollStep = 0;
-        private MoveTimerAction _moveUpDown;
+        private MoveTimerAction _moveAction;
         private float _horizontalAdjustment = 1.0f;
         private float _verticalAdjustment = 1.0f;
         private bool _orientationSelected = false;
@@ -257,7 +257,7 @@ namespace Aldevia.LabelPrint
             // show up. The previous full-size image is released first.
             if (_mainImage != null)
                 _mainImage.Dispose();
-            _mainImage = Aldevia.LabelPrint.Library.Image.GenerateMainImage(100, _currentJob, _activeElement, false, false, (bool)btnGrid.Checked);
+            _mainImage = Aldevia.LabelPrint.Library.Image.GenerateMainImage(Aldevia.LabelPrint.Library.Image.DPIScreen, _currentJob, _activeElement, false, false, btnGrid.Checked);
 
             // A null image leaves the previous preview on screen untouched and only warns; the
             // timer is not restarted here, so the next edit that starts it again is what retries.

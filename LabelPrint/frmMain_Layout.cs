@@ -49,10 +49,10 @@ namespace Aldevia.LabelPrint
                 names.AddRange(System.IO.Directory.GetFiles(path, "*.xml"));
                 names.AddRange(System.IO.Directory.GetFiles(path, "*.xmle"));
             }
-            string[] nx = Updates.GetLibrarySizes();
-            if (nx != null)
+            string[] librarySizes = Updates.GetLibrarySizes();
+            if (librarySizes != null)
             {
-                names.AddRange(nx);
+                names.AddRange(librarySizes);
             }
             // The same file can come from both the local folder and the library; Distinct removes
             // exact duplicate paths and Sort fixes the button order.
@@ -315,10 +315,10 @@ namespace Aldevia.LabelPrint
 				names.AddRange(System.IO.Directory.GetFiles(path, "*.xml"));
                 names.AddRange(System.IO.Directory.GetFiles(path, "*.xmle"));
 			}
-            string[] nx = Updates.GetLibraryBorders();
-            if (nx != null)
+            string[] libraryBorders = Updates.GetLibraryBorders();
+            if (libraryBorders != null)
             {
-                names.AddRange(nx);
+                names.AddRange(libraryBorders);
             }
             names = new List<string>(names.Distinct());
 			names.Sort();
@@ -424,10 +424,10 @@ namespace Aldevia.LabelPrint
                 names.AddRange(System.IO.Directory.GetFiles(path, "*.xml"));
                 names.AddRange(System.IO.Directory.GetFiles(path, "*.xmle"));
             }
-            string[] nx = Updates.GetLibraryTemplates();
-            if (nx != null)
+            string[] libraryTemplates = Updates.GetLibraryTemplates();
+            if (libraryTemplates != null)
             {
-                names.AddRange(nx);
+                names.AddRange(libraryTemplates);
             }
             names = new List<string>(names.Distinct());
             names.Sort();
@@ -503,10 +503,10 @@ namespace Aldevia.LabelPrint
                 // paths.
                 names.AddRange(System.IO.Directory.GetDirectories(path));
             }
-            string[] nx = Updates.GetLibraryImageSections();
-            if (nx != null)
+            string[] librarySections = Updates.GetLibraryImageSections();
+            if (librarySections != null)
             {
-                names.AddRange(nx);
+                names.AddRange(librarySections);
             }
             names = new List<string>(names.Distinct());
             names.Sort();

@@ -33,7 +33,7 @@ namespace Aldevia.LabelPrint.Tests
                 string font = fonts.Items.Cast<object>().Select(i => i.ToString()).First(f => f != text.CurrentFont.Name);
                 fonts.SelectedIndex = fonts.Items.Cast<object>().Select(i => i.ToString()).ToList().IndexOf(font);
                 main.Call("btnColourDropdown_Click");
-                main.Get<Office2007ColorPlate>("_textElementChooser").SelectedColor = Color.Red;
+                main.Get<Office2007ColorPlate>("_textColourChooser").SelectedColor = Color.Red;
                 main.Call("plate_SelectedColorChanged");
                 main.Call("tmrPreview_Tick");
 

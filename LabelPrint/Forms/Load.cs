@@ -19,7 +19,7 @@ namespace Aldevia.LabelPrint.Forms
 		/// are ignored.
 		/// </summary>
 		private bool _loaded = false;
-		private FileObject _seletedFile;
+		private FileObject _selectedFile;
 
 		/// <summary>
 		/// New load form
@@ -176,7 +176,7 @@ namespace Aldevia.LabelPrint.Forms
 			var filteredItems = new List<KryptonListItem>();
 			// ToUpper on both sides makes the match case-insensitive; an empty filter matches
 			// every item.
-			filteredItems.AddRange((from x in _items where ((string)x.ShortText.ToUpper()).Contains(txtNameFilter.Text.ToUpper()) select x).ToArray());
+			filteredItems.AddRange((from x in _items where x.ShortText.ToUpper().Contains(txtNameFilter.Text.ToUpper()) select x).ToArray());
 			// Each refilter drops the selection, so the preview and buttons reset.
 			lstFiles.SelectedIndex = -1;
 			lstFiles.Items.Clear();
@@ -202,9 +202,9 @@ namespace Aldevia.LabelPrint.Forms
 
                 // The previously selected file is disposed even though SelectedFile returned it,
                 // so callers must use it before the selection changes.
-                if (_seletedFile != null)
-                    _seletedFile.Dispose();
-                _seletedFile = null;
+                if (_selectedFile != null)
+                    _selectedFile.Dispose();
+                _selectedFile = null;
                 if (imgPreview.Image != null)
                     imgPreview.Image.Dispose();
                 imgPreview.Image = null;
@@ -231,7 +231,7 @@ namespace Aldevia.LabelPrint.Forms
                         imgPreview.Image = new Bitmap(new MemoryStream(fileItem.PreviewImage));
                     // Stored only after the load and preview succeed, so SelectedFile is null
                     // after a failure.
-                    _seletedFile = fileItem;
+                    _selectedFile = fileItem;
                 }
             }
             catch
@@ -274,7 +274,7 @@ namespace Aldevia.LabelPrint.Forms
         /// </summary>
 		internal FileObject SelectedFile
 		{
-			get { return _seletedFile;  }
+			get { return _selectedFile;  }
 		}
 
         /// <summary>

@@ -138,9 +138,9 @@ namespace Aldevia.LabelPrint.Forms
 
             if (_sizes != null)
             {
-                var _sizeTypes = (from x in _sizes select x.MediaType).Distinct().ToArray();
+                var mediaTypes = (from x in _sizes select x.MediaType).Distinct().ToArray();
 
-                foreach (string st in _sizeTypes)
+                foreach (string st in mediaTypes)
                 {
                     KryptonListItem li = new KryptonListItem(st);
                     int iAdded = lstMediaTypes.Items.Add(li);
@@ -341,25 +341,25 @@ namespace Aldevia.LabelPrint.Forms
                 // stringUnableToUpdate.
                 if (sr == null) throw new System.IO.FileNotFoundException();
 
-                Byte[] Na;
+                Byte[] data;
                 Byte[] buff = new Byte[1024];
                 int len = 0;
                 using (Stream br = sr.GetResponseStream())
                 using (MemoryStream ms = new MemoryStream())
                 {
-                    while ((len = br.Read(buff, 0, 1024)) > 0)
+                    while ((len = br.Read(buff, 0, buff.Length)) > 0)
                     {
                         ms.Write(buff, 0, len);
                     }
-                    Na = ms.ToArray();
+                    data = ms.ToArray();
                 }
 
                 
                 // A null result means the downloaded data could not be decoded. The user is told
                 // and no list is shown.
-                Na = Misc.DecodeUpdateData(Na);
+                data = Misc.DecodeUpdateData(data);
 
-                if (Na == null)
+                if (data == null)
                 {
                     KryptonMessageBox.Show(Resources.stringUnableToProcessUpdate, Resources.stringApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return null;
@@ -367,7 +367,7 @@ namespace Aldevia.LabelPrint.Forms
 
                 // Normalises CRLF and lone CR to LF so lists saved on any platform split the same
                 // way.
-                string s = Encoding.UTF8.GetString(Na).Replace("\r\n", "\n").Replace("\r", "\n");
+                string s = Encoding.UTF8.GetString(data).Replace("\r\n", "\n").Replace("\r", "\n");
                 string[] lines = s.Split('\n');
                 List<Updates.UpdateListItem> items = new List<Updates.UpdateListItem>();
                 foreach (string line in lines)
@@ -408,7 +408,7 @@ namespace Aldevia.LabelPrint.Forms
                 }
                 if (items.Count > 0)
                 {
-                    Updates up = new Updates(items, "UpdateSite");
+                    Updates up = new Updates(items, Updates.WEB_SOURCE);
                     up.ShowDialog();
                 }
                 else
@@ -483,16 +483,16 @@ namespace Aldevia.LabelPrint.Forms
                     return "Update not found";
                 }
 
-                Byte[] Na = File.ReadAllBytes(path);
-                Na = Misc.DecodeUpdateData(Na);
+                Byte[] data = File.ReadAllBytes(path);
+                data = Misc.DecodeUpdateData(data);
 
-                if (Na == null)
+                if (data == null)
                 {
                     KryptonMessageBox.Show(Resources.stringUnableToProcessUpdate, Resources.stringApplicationTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return null;
                 }
 
-                string s = Encoding.UTF8.GetString(Na).Replace("\r\n", "\n").Replace("\r", "\n");
+                string s = Encoding.UTF8.GetString(data).Replace("\r\n", "\n").Replace("\r", "\n");
                 string[] lines = s.Split('\n');
                 List<Updates.UpdateListItem> items = new List<Updates.UpdateListItem>();
                 foreach (string line in lines)
@@ -605,7 +605,7 @@ namespace Aldevia.LabelPrint.Forms
                 float rightSize = Utilities.MillimetersToPoints(5);
                 float footerImageHeight = Utilities.MillimetersToPoints(5);
 
-                TwoColumnHeaderFooter tbpe = new TwoColumnHeaderFooter();
+                TwoColumnHeaderFooter headerFooter = new TwoColumnHeaderFooter();
 
                 // Width divided by HorizontalResolution is the width in inches, so only a footer
                 // wider than 2 inches is used. Scale is pixels per point against A4's 595 pt
@@ -615,11 +615,11 @@ namespace Aldevia.LabelPrint.Forms
                 {
                     float scale = _footerBack.Width / PageSize.A4.Width;
                     footerImageHeight = _footerBack.Height / scale;
-                    tbpe.FooterImage = iTextSharp.text.Image.GetInstance(PngBytes(_footerBack));
-                    tbpe.FooterImage.ScaleToFit(PageSize.A4.Width, footerImageHeight);
-                    tbpe.FooterImage.SetAbsolutePosition(0, 0);
-                    tbpe.FooterImage.Alignment = Element.ALIGN_BOTTOM;
-                    tbpe.FloatImageHeight = footerImageHeight;
+                    headerFooter.FooterImage = iTextSharp.text.Image.GetInstance(PngBytes(_footerBack));
+                    headerFooter.FooterImage.ScaleToFit(PageSize.A4.Width, footerImageHeight);
+                    headerFooter.FooterImage.SetAbsolutePosition(0, 0);
+                    headerFooter.FooterImage.Alignment = Element.ALIGN_BOTTOM;
+                    headerFooter.FooterImageHeight = footerImageHeight;
                 }
 
                 // The footer height doubles as the bottom margin so table content stays above the
@@ -641,9 +641,9 @@ namespace Aldevia.LabelPrint.Forms
                 // opens without one. Only printing and screen readers are permitted.
                 writer.SetEncryption(true, null, Convert.ToBase64String(ownerKey), PdfWriter.AllowPrinting | PdfWriter.AllowScreenReaders);
                 writer.ViewerPreferences = PdfWriter.PageLayoutSinglePage;
-                writer.PageEvent = tbpe;
-                tbpe.Title = "YOUR CHOICE of IMAGE";
-                tbpe.HeaderFont = FontFactory.GetFont("Helvetica-Bold", 10, iTextSharp.text.Font.BOLD);
+                writer.PageEvent = headerFooter;
+                headerFooter.Title = "YOUR CHOICE of IMAGE";
+                headerFooter.HeaderFont = FontFactory.GetFont("Helvetica-Bold", 10, iTextSharp.text.Font.BOLD);
                 document.Open();
 
                 // The cover is drawn at full A4 size directly on the first page's content, only
@@ -659,17 +659,17 @@ namespace Aldevia.LabelPrint.Forms
                         cover.SetAbsolutePosition(0, 0);
                         PdfContentByte cb = writer.DirectContent;
                         cb.AddImage(cover);
-                        tbpe.includeCover = true;
+                        headerFooter.IncludeCover = true;
                     }
                 }
                 _currentSection = 0;
                 while (_currentSection < _sections.Length)
                 {
-                    tbpe.Section = _sections[_currentSection];
+                    headerFooter.Section = _sections[_currentSection];
                     // Ampersands are doubled so a Windows Forms label shows them literally.
                     // Progress is 100/count × index. For example, 4 sections report 0, 25, 50 and
                     // 75, never 100.
-                    stat.SetInformation(string.Format("Generating {0}", _sections[_currentSection].Replace("&", "&&")), (int)(100.0/(float)_sections.Length*_currentSection));
+                    stat.SetInformation(string.Format("Generating {0}", _sections[_currentSection].Replace("&", "&&")), (int)(100.0/_sections.Length*_currentSection));
                     DrawSectionContent(document);
                     _currentSection++;
                 }
@@ -734,19 +734,19 @@ namespace Aldevia.LabelPrint.Forms
         /// <summary>
         /// The PDF library takes pictures as encoded bytes, so each bitmap goes in as PNG.
         /// </summary>
-        private static byte[] PngBytes(System.Drawing.Image Picture)
+        private static byte[] PngBytes(System.Drawing.Image image)
         {
             using (MemoryStream ms = new MemoryStream())
             {
-                Picture.Save(ms, ImageFormat.Png);
+                image.Save(ms, ImageFormat.Png);
                 return ms.ToArray();
             }
         }
 
-        private PdfPTable DrawSectionContent(Document _document)
+        private PdfPTable DrawSectionContent(Document document)
         {
             // Every section starts on a new page, including the first, after the cover.
-            PdfPTable results = CreatePageHeader(_document);
+            PdfPTable results = CreatePageHeader(document);
             // Six columns per A4 row. For example, 595/6 − 28.3 gives about 70.9 pt per image.
             float maxImageSize = PageSize.A4.Width / 6 - Utilities.MillimetersToPoints(10);
 
@@ -774,12 +774,12 @@ namespace Aldevia.LabelPrint.Forms
                     im.Dispose();
                     img.ScaleToFit(maxImageSize, maxImageSize);
                     PdfPCell pc = CreateCell();
-                    Paragraph p2 = new Paragraph(string.Format("{0}", p.Name), _fontSmallWhite);
-                    p2.SpacingAfter = Utilities.MillimetersToPoints(2);
-                    p2.Alignment = Element.ALIGN_CENTER;
+                    Paragraph caption = new Paragraph(string.Format("{0}", p.Name), _fontSmallWhite);
+                    caption.SpacingAfter = Utilities.MillimetersToPoints(2);
+                    caption.Alignment = Element.ALIGN_CENTER;
                     img.Alignment = Element.ALIGN_CENTER;
                     pc.AddElement(img);
-                    pc.AddElement(p2);
+                    pc.AddElement(caption);
                     results.AddCell(pc);
                     cells++;
                     p.Dispose();
@@ -797,25 +797,25 @@ namespace Aldevia.LabelPrint.Forms
             // This overrides the SplitRows set in CreateTable.
             results.KeepTogether = true;
             results.SplitRows = false;
-            _document.Add(results);
+            document.Add(results);
 
             return results;
         }
 
-        private PdfPTable CreatePageHeader(iTextSharp.text.Document _document)
+        private PdfPTable CreatePageHeader(iTextSharp.text.Document document)
         {
-            CreatePage(_document);
-            PdfPTable _table = CreateTable(new float[] { 1f, 1f, 1f, 1f, 1f, 1f });
-            _table.HeaderRows = 0;
-            return _table;
+            CreatePage(document);
+            PdfPTable table = CreateTable(new float[] { 1f, 1f, 1f, 1f, 1f, 1f });
+            table.HeaderRows = 0;
+            return table;
         }
 
         /// <summary>
         /// Starts a new page in the document
         /// </summary>
-        private void CreatePage(Document _doc)
+        private void CreatePage(Document document)
         {
-            _doc.NewPage();
+            document.NewPage();
         }
 
         /// <summary>
@@ -823,12 +823,12 @@ namespace Aldevia.LabelPrint.Forms
         /// </summary>
         private PdfPTable CreateTable(float[] columnWidths)
         {
-            PdfPTable _table = new PdfPTable(columnWidths);
-            _table.WidthPercentage = 100;
-            _table.ExtendLastRow = false;
-            _table.SplitRows = true;
-            _table.SplitLate = false;
-            return _table;
+            PdfPTable table = new PdfPTable(columnWidths);
+            table.WidthPercentage = 100;
+            table.ExtendLastRow = false;
+            table.SplitRows = true;
+            table.SplitLate = false;
+            return table;
         }
 
         /// <summary>
@@ -836,13 +836,13 @@ namespace Aldevia.LabelPrint.Forms
         /// </summary>
         private PdfPCell CreateCell()
         {
-            PdfPCell _temp = new PdfPCell();
-            _temp.VerticalAlignment = PdfPCell.ALIGN_TOP;
-            _temp.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
-            _temp.BorderWidth = 0f;
-            _temp.PaddingBottom = 5f;
-            _temp.NoWrap = false;
-            return _temp;
+            PdfPCell cell = new PdfPCell();
+            cell.VerticalAlignment = PdfPCell.ALIGN_TOP;
+            cell.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
+            cell.BorderWidth = 0f;
+            cell.PaddingBottom = 5f;
+            cell.NoWrap = false;
+            return cell;
         }
 
         /// <summary>
@@ -858,19 +858,19 @@ namespace Aldevia.LabelPrint.Forms
         /// </summary>
         private PdfPCell CreateCell(string textInfo, int columns, iTextSharp.text.Font font)
         {
-            PdfPCell _temp = CreateCell();
+            PdfPCell cell = CreateCell();
             Paragraph p = new Paragraph(textInfo, font);
 
             // Comparison is by reference, so only these two font instances centre the cell.
             if (font == _fontWhite || font == _fontSmallWhite)
             {
-                _temp.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
+                cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                 p.Alignment = Element.ALIGN_CENTER;
             }
 
-            if (columns > 1) _temp.Colspan = columns;
-            _temp.AddElement(p);
-            return _temp;
+            if (columns > 1) cell.Colspan = columns;
+            cell.AddElement(p);
+            return cell;
         }
 
         protected override void Dispose(bool disposing)

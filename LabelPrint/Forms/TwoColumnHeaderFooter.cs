@@ -6,15 +6,15 @@ namespace Aldevia.LabelPrint.Forms
     /// <summary>
     /// Page events of the image catalogue: every page gets a header of the title and the section
     /// it was started for, in two columns, and the footer image at the bottom. The cover page,
-    /// the first one when includeCover is set, gets neither.
+    /// the first one when IncludeCover is set, gets neither.
     /// </summary>
     public class TwoColumnHeaderFooter : PdfPageEventHelper
     {
         public Image FooterImage { get; set; }
-        public float FloatImageHeight { get; set; }
+        public float FooterImageHeight { get; set; }
         public string Title { get; set; }
         public Font HeaderFont { get; set; }
-        public bool includeCover { get; set; }
+        public bool IncludeCover { get; set; }
         /// <summary>
         /// Section is set before the section's first page is started, so the page keeps the
         /// section it was started for. The first page starts when the document opens, before any
@@ -32,7 +32,7 @@ namespace Aldevia.LabelPrint.Forms
 
         public override void OnEndPage(PdfWriter writer, Document document)
         {
-            if (includeCover && writer.PageNumber == 1)
+            if (IncludeCover && writer.PageNumber == 1)
                 return;
 
             PdfPTable header = new PdfPTable(2);

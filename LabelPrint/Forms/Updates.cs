@@ -106,7 +106,7 @@ namespace Aldevia.LabelPrint.Forms
         {
             _stopUpdate = false;
 
-            var updateErros = new StringBuilder();
+            var updateErrors = new StringBuilder();
 
             if (lstUpdates.CheckedIndices.Count <= 0)
                 return;
@@ -156,7 +156,7 @@ namespace Aldevia.LabelPrint.Forms
 
                         if (_tmpFilename.StartsWith("Error"))
                         {
-                            updateErros.AppendLine(String.Format("{0}: {1}", item.Name, _tmpFilename.Substring(7)));
+                            updateErrors.AppendLine(String.Format("{0}: {1}", item.Name, _tmpFilename.Substring(7)));
                             continue;
                         }
                     }
@@ -238,9 +238,9 @@ namespace Aldevia.LabelPrint.Forms
                                         String.Format("Creating Cache {0}\r\n{1}", Path.GetFileNameWithoutExtension(item.Filename),
                                                       Path.GetFileNameWithoutExtension(ExtractedFilePath)));
 
-                                    var cs = GenerateCacheImages(theEntry.Name, Path.GetFileNameWithoutExtension(item.Filename));
-                                    if (!String.IsNullOrWhiteSpace(cs))
-                                        _stopUpdate = (KryptonMessageBox.Show(String.Format("Unable to generate cache for {0}\r\n{1}\r\n\r\nContinue?", Path.GetFileNameWithoutExtension(ExtractedFilePath), cs), Resources.stringApplicationTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes);
+                                    var cacheError = GenerateCacheImages(theEntry.Name, Path.GetFileNameWithoutExtension(item.Filename));
+                                    if (!String.IsNullOrWhiteSpace(cacheError))
+                                        _stopUpdate = (KryptonMessageBox.Show(String.Format("Unable to generate cache for {0}\r\n{1}\r\n\r\nContinue?", Path.GetFileNameWithoutExtension(ExtractedFilePath), cacheError), Resources.stringApplicationTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes);
 
                                     break;
                             }
@@ -275,7 +275,7 @@ namespace Aldevia.LabelPrint.Forms
                 }
                 catch (Exception exception)
                 {
-                    updateErros.AppendLine(String.Format("{0}: {1}", Path.GetFileNameWithoutExtension(item.Filename), exception.Message));
+                    updateErrors.AppendLine(String.Format("{0}: {1}", Path.GetFileNameWithoutExtension(item.Filename), exception.Message));
                     try { File.AppendAllText(_updateFile, string.Format("\n{0}: {1}", Path.GetFileNameWithoutExtension(item.Filename), exception.Message)); }
                     catch
                     {
@@ -288,10 +288,10 @@ namespace Aldevia.LabelPrint.Forms
             pnlButtons.Visible = true;
             pnlProgress.Visible = false;
 
-            if (updateErros.Length > 0)
+            if (updateErrors.Length > 0)
             {
                 KryptonMessageBox.Show(
-                    String.Format(Resources.stringUpdatesFailed, updateErros), Resources.stringApplicationTitle, MessageBoxButtons.OK,
+                    String.Format(Resources.stringUpdatesFailed, updateErrors), Resources.stringApplicationTitle, MessageBoxButtons.OK,
                     MessageBoxIcon.Exclamation);
 
                 LoadList();
