@@ -7,9 +7,6 @@ using System.Drawing.Printing;
 using System.Threading;
 using ComponentFactory.Krypton.Toolkit;
 using RealUnits;
-using ICSharpCode.SharpZipLib.Zip;
-using iTextSharp.text.pdf;
-using System.Diagnostics.Contracts;
 
 namespace Aldevia.LabelPrint
 {

@@ -18,7 +18,6 @@ namespace Aldevia.LabelPrint
 
 	using RealUnits;
 
-	using ICSharpCode.SharpZipLib.Zip;
 
 	using System.Xml.Serialization;
 
@@ -33,7 +32,6 @@ namespace Aldevia.LabelPrint
 
 	using Image = Library.Image;
 	using System.Configuration;
-	using System.Reflection.Emit;
 	#endregion
 
   public partial class frmMain : Form

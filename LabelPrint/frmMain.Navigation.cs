@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
-using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
@@ -20,7 +19,6 @@ using Template = Aldevia.LabelPrint.Data.Template;
 
 using RealUnits;
 
-using iTextSharp.text;
 using ComponentFactory.Krypton.Toolkit;
 
 namespace Aldevia.LabelPrint

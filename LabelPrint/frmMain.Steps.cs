@@ -3,10 +3,7 @@ using System.Drawing.Imaging;
 using System.Drawing.Text;
 using System.Threading;
 using System.Windows.Forms;
-using Aldevia.LabelPrint;
 using Aldevia.LabelPrint.Library;
-using ICSharpCode.SharpZipLib.Zip;
-using itext = iTextSharp.text;
 
 namespace Aldevia.LabelPrint
 {

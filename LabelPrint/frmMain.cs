@@ -10,9 +10,7 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using Aldevia.LabelPrint.Data;
 using static Aldevia.LabelPrint.Data.Template;
-using iTextSharp.text.pdf;
 using Aldevia.LabelPrint.Library;
-using System.IO.Ports;
 using Aldevia.LabelPrint.Forms;
 
 namespace Aldevia.LabelPrint
