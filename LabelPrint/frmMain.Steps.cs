@@ -313,6 +313,10 @@ namespace Aldevia.LabelPrint
 						btnPrevious.Enabled = btnClearJob.Visible = btnSaveJob.Visible = lblStageHeader.Visible = DrawOverlayHeader = true;
 						btnNext.Enabled = false;
 						pnlStepPrintRight.Visible = tblStepPrintLeft.Visible = pnlMiddleContainer.Visible = grpPanels.Visible = true;
+						// Hidden, the panel group keeps the height of the window's first layout, and once
+						// the middle panel has been shown twice (Import at step 6, or step 7 again) that
+						// height holds; fitted to the panel, the print adjustment at its foot is in view.
+						grpPanels.Height = pnlMiddleBack.ClientSize.Height - grpPanels.Top;
 						SetupPrintPage();
 						imgStep8.Image = Resources.bitmapStep8On;
 						lblStageHeader.Text = Resources.stringStep8Of8;

@@ -1,3 +1,6 @@
+using System;
+using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Aldevia.LabelPrint.Library;
@@ -54,6 +57,52 @@ namespace Aldevia.LabelPrint.Tests
                 section.Checked = false;
                 section.Checked = true;
                 Assert.True(shown.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void ImportedPictureIsPlacedInTheSignAndPrintStaysInView()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "pictures-" + Guid.NewGuid());
+            Directory.CreateDirectory(folder);
+            foreach (string name in new[] { "logo", "blue" })
+                using (var picture = new Bitmap(40, 40))
+                    picture.Save(Path.Combine(folder, name + ".png"));
+            try
+            {
+                using (var main = new MainWindow())
+                {
+                    main.Call("btnNewSign_Click");
+                    Pick(main, "tblSubstrates", "Yellow Vinyl");
+                    Pick(main, "tblSizes", "Square 50mm");
+                    Pick(main, "tblBorders", "Thin Frame");
+                    Pick(main, "tblTemplates", "Square text and picture");
+                    main.Call("btnImportGraphic_Click");
+
+                    // The tree names the root folder by an empty name and each folder below it by its own.
+                    var tree = main.Get<TreeView>("treeFilesystem");
+                    TreeNode node = tree.Nodes.Cast<TreeNode>().First(n => n.Text == "");
+                    foreach (string part in folder.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        node.Expand();
+                        node = node.Nodes.Cast<TreeNode>().First(n => n.Text == part);
+                    }
+                    tree.SelectedNode = node;
+                    var offered = main.Get<Control>("tblImages").Controls.Cast<KryptonCheckButton>().ToList();
+                    Assert.Equal(new[] { "blue", "logo" }, offered.Select(b => b.Text).OrderBy(t => t));
+                    offered.First(b => b.Text == "logo").Checked = true;
+
+                    Assert.Equal(Steps.EditElements, Step(main));
+                    Assert.Equal("logo", main.Get<Job>("_currentJob").Template.ContainsImages.Image.Name);
+                    main.Call("btnElementsComplete_Click");
+                    var back = main.Get<Control>("pnlMiddleBack");
+                    var adjust = main.Get<Control>("grpPrintAdjust");
+                    Assert.True(back.ClientRectangle.Contains(back.RectangleToClient(adjust.RectangleToScreen(adjust.ClientRectangle))));
+                }
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
             }
         }
 
